@@ -35,7 +35,7 @@ namespace ZimbraConverterWizard
 					if (status == 0)
 					{
 						statusLabel.Visible = true;
-						statusLabel.Text = EncodedStrings.Decoder.Get(15126);
+						statusLabel.Text = EncryptedStrings.Get(15126);
 						mapNextButton.Enabled = false;
 						userMappingGrid.Rows.Clear();
 						targetAccounts.Clear();
@@ -44,11 +44,11 @@ namespace ZimbraConverterWizard
 						// targets.
 						if (selectedTargetIndex == 16)
 						{
-							userMappingGrid.Columns[1].HeaderText = EncodedStrings.Decoder.Get(15181);
+							userMappingGrid.Columns[1].HeaderText = EncryptedStrings.Get(15181);
 						}
 						else if (selectedTargetIndex == 17)
 						{
-							userMappingGrid.Columns[1].HeaderText = EncodedStrings.Decoder.Get(12903);
+							userMappingGrid.Columns[1].HeaderText = EncryptedStrings.Get(12903);
 						}
 					}
 					else if (status == 1)
@@ -82,7 +82,7 @@ namespace ZimbraConverterWizard
 									try
 									{
 										string account = selectedAccounts[j];
-										string entry = userNames[j] + EncodedStrings.Decoder.Get(15214) + account + EncodedStrings.Decoder.Get(15219);
+										string entry = userNames[j] + EncryptedStrings.Get(15214) + account + EncryptedStrings.Get(15219);
 										targetAccounts.Add(entry);
 									}
 									catch
@@ -103,13 +103,13 @@ namespace ZimbraConverterWizard
 									string address = ((MailAddress)targetContacts[k].EmailAddresses[0]).Address;
 									// When the first address starts with the decoded prefix and a
 									// second address exists, the second one is shown instead.
-									if (address.IndexOf(EncodedStrings.Decoder.Get(15222), 0, StringComparison.OrdinalIgnoreCase) == 0 && targetContacts[k].EmailAddresses.Count > 1)
+									if (address.IndexOf(EncryptedStrings.Get(15222), 0, StringComparison.OrdinalIgnoreCase) == 0 && targetContacts[k].EmailAddresses.Count > 1)
 									{
 										address = ((MailAddress)targetContacts[k].EmailAddresses[1]).Address;
 									}
 									// Only the text before the first comma is kept as the address.
 									string[] parts = address.Split(',');
-									string entry = targetContacts[k].DisplayName + EncodedStrings.Decoder.Get(15214) + parts[0] + EncodedStrings.Decoder.Get(15219);
+									string entry = targetContacts[k].DisplayName + EncryptedStrings.Get(15214) + parts[0] + EncryptedStrings.Get(15219);
 									targetAccounts.Add(entry);
 								}
 								catch
@@ -134,8 +134,8 @@ namespace ZimbraConverterWizard
 							{
 								userMappingGrid.Rows.Add();
 								userMappingGrid.Rows[l].Cells[0].Value = MdaemonUsers[l];
-								userMappingGrid.Rows[l].Cells[1].Value = EncodedStrings.Decoder.Get(5546);
-								userMappingGrid.Rows[l].Cells[2].Value = EncodedStrings.Decoder.Get(12955);
+								userMappingGrid.Rows[l].Cells[1].Value = EncryptedStrings.Get(5546);
+								userMappingGrid.Rows[l].Cells[2].Value = EncryptedStrings.Get(12955);
 							}
 							catch
 							{
@@ -208,7 +208,7 @@ namespace ZimbraConverterWizard
 					else if (status == -1)
 					{
 						statusLabel.Visible = true;
-						statusLabel.Text = EncodedStrings.Decoder.Get(15229);
+						statusLabel.Text = EncryptedStrings.Get(15229);
 					}
 				}
 				catch (Exception)
@@ -256,18 +256,18 @@ namespace ZimbraConverterWizard
 				if (status == -1)
 				{
 					statusLabel.Visible = true;
-					statusLabel.Text = EncodedStrings.Decoder.Get(15318);
+					statusLabel.Text = EncryptedStrings.Get(15318);
 				}
 				else if (status == 0)
 				{
 					statusLabel.Visible = true;
-					statusLabel.Text = EncodedStrings.Decoder.Get(15423);
+					statusLabel.Text = EncryptedStrings.Get(15423);
 				}
 				else if (status == 1)
 				{
 					statusLabel.Visible = true;
 					string text = string.Empty;
-					text = text + selectedMailBoxConvertTo + EncodedStrings.Decoder.Get(15470) + status + EncodedStrings.Decoder.Get(15477);
+					text = text + selectedMailBoxConvertTo + EncryptedStrings.Get(15470) + status + EncryptedStrings.Get(15477);
 					statusLabel.Text = text;
 				}
 				else if (status != -2)
@@ -276,7 +276,7 @@ namespace ZimbraConverterWizard
 					string text = string.Empty;
 					// Covers every status other than -2, -1, 0 and 1. It uses a different suffix
 					// from status 1.
-					text = text + selectedMailBoxConvertTo + EncodedStrings.Decoder.Get(15470) + status + EncodedStrings.Decoder.Get(15514);
+					text = text + selectedMailBoxConvertTo + EncryptedStrings.Get(15470) + status + EncryptedStrings.Get(15514);
 					statusLabel.Text = text;
 				}
 			}
@@ -300,13 +300,13 @@ namespace ZimbraConverterWizard
 				else if (status == -1)
 				{
 					statusLabel.Visible = true;
-					statusLabel.Text = EncodedStrings.Decoder.Get(15553);
+					statusLabel.Text = EncryptedStrings.Get(15553);
 					progressBar.Visible = false;
 				}
 				else if (status == -2)
 				{
 					statusLabel.Visible = true;
-					statusLabel.Text = EncodedStrings.Decoder.Get(15632);
+					statusLabel.Text = EncryptedStrings.Get(15632);
 					progressBar.Visible = false;
 				}
 				else
@@ -332,32 +332,32 @@ namespace ZimbraConverterWizard
 				if (status == -1)
 				{
 					statusLabel.Visible = true;
-					statusLabel.Text = EncodedStrings.Decoder.Get(15553);
+					statusLabel.Text = EncryptedStrings.Get(15553);
 					progressBar.Visible = false;
 				}
 				else if (status == -2)
 				{
 					statusLabel.Visible = true;
-					statusLabel.Text = EncodedStrings.Decoder.Get(15632);
+					statusLabel.Text = EncryptedStrings.Get(15632);
 					progressBar.Visible = false;
 				}
 				else if (status == 0)
 				{
 					statusLabel.Visible = true;
-					statusLabel.Text = EncodedStrings.Decoder.Get(15707);
+					statusLabel.Text = EncryptedStrings.Get(15707);
 				}
 				else if (status == 1)
 				{
 					statusLabel.Visible = true;
 					string text = string.Empty;
-					text = text + EncodedStrings.Decoder.Get(15756) + EncodedStrings.Decoder.Get(15803);
+					text = text + EncryptedStrings.Get(15756) + EncryptedStrings.Get(15803);
 					statusLabel.Text = text;
 				}
 				else if (status > 1)
 				{
 					statusLabel.Visible = true;
 					string text = string.Empty;
-					text = text + EncodedStrings.Decoder.Get(15818) + status.ToString() + EncodedStrings.Decoder.Get(15867);
+					text = text + EncryptedStrings.Get(15818) + status.ToString() + EncryptedStrings.Get(15867);
 					statusLabel.Text = text;
 				}
 			}
@@ -374,7 +374,7 @@ namespace ZimbraConverterWizard
 		{
 			try
 			{
-				string text = EncodedStrings.Decoder.Get(15880);
+				string text = EncryptedStrings.Get(15880);
 				byte[] bytes = Convert.FromBase64String(text);
 				string s = Encoding.UTF8.GetString(bytes);
 				byte[] array = Encoding.UTF8.GetBytes(s);
@@ -384,7 +384,7 @@ namespace ZimbraConverterWizard
 			catch
 			{
 			}
-			licenseStatusText = EncodedStrings.Decoder.Get(18562);
+			licenseStatusText = EncryptedStrings.Get(18562);
 		}
 
 		/// <summary>
@@ -406,15 +406,15 @@ namespace ZimbraConverterWizard
 				outputPathTextBox.Text = string.Empty;
 				progressBar.Visible = false;
 				statusLabel.Visible = false;
-				convertButton.Text = EncodedStrings.Decoder.Get(12146);
-				backButton.Text = EncodedStrings.Decoder.Get(5761);
+				convertButton.Text = EncryptedStrings.Get(12146);
+				backButton.Text = EncryptedStrings.Get(5761);
 				isConverting = false;
 				optionsGroupBox.Enabled = true;
 				// For targets other than 16 and 17, the alternate mode checkbox changes the button
 				// caption.
 				if (selectedTargetIndex != 16 && selectedTargetIndex != 17 && alternateModeCheckBox.Checked)
 				{
-					convertButton.Text = EncodedStrings.Decoder.Get(14379);
+					convertButton.Text = EncryptedStrings.Get(14379);
 				}
 				if (selectedTargetIndex == 0 || selectedTargetIndex == 4)
 				{
@@ -446,7 +446,7 @@ namespace ZimbraConverterWizard
 					{
 					}
 					Client = null;
-					targetServerText = EncodedStrings.Decoder.Get(4880);
+					targetServerText = EncryptedStrings.Get(4880);
 					splitOptionLabel.Visible = false;
 					splitOptionComboBox.Visible = false;
 					outputPathLabel.Visible = false;
@@ -507,7 +507,7 @@ namespace ZimbraConverterWizard
 				return;
 			}
 			ToolStripItem toolStripItem = (ToolStripItem)sender;
-			if (toolStripItem.Text == EncodedStrings.Decoder.Get(18635))
+			if (toolStripItem.Text == EncryptedStrings.Get(18635))
 			{
 				userMappingGrid.Rows[(int)targetAccountsMenu.Tag].Cells[1].Value = "";
 			}
@@ -534,7 +534,7 @@ namespace ZimbraConverterWizard
 				workerThread = new Thread(RunConversion);
 				if (workerThread != null)
 				{
-					convertButton.Text = EncodedStrings.Decoder.Get(2985);
+					convertButton.Text = EncryptedStrings.Get(2985);
 					backButton.Enabled = false;
 					browseButton.Enabled = false;
 					userNameTextBox.Enabled = false;

@@ -21,7 +21,7 @@ namespace ZimbraConverterWizard
             try
             {
                 // This is measured once, before the loop. The inner scan at line 134 uses it to
-                // search for the first backslash after the source directory prefix in every source
+                // search for the first path separator after the source directory prefix in every source
                 // path.
                 int iSourceDirLen = strSourceDirectory.Length;
                 bool bNeedIntermediateFolder = true;
@@ -36,16 +36,16 @@ namespace ZimbraConverterWizard
                         // This flag is checked before each file, so a pause stops the run between
                         // files, never in the middle of one. The same flag later picks the "not
                         // completed" message and the "paused" log line.
-                        if (cba8d9ef490e5a30fd0e0ddd5f787bcb7)
+                        if (test)
                         {
                             break;
                         }
 
                         string strSuggestedDestFolder = string.Empty;
-                        // If the path holds no backslash, strSuggestedDestFolder stays empty. The
+                        // If the path holds no path separator, strSuggestedDestFolder stays empty. The
                         // destination then becomes the entered folder followed by a lone
                         // backslash.
-                        int pos11111 = srcMboxFiles[i].ToString().LastIndexOf('\\');
+                        int pos11111 = srcMboxFiles[i].ToString().LastIndexOf(Path.DirectorySeparatorChar);
                         if (pos11111 != -1)
                         {
                             strSuggestedDestFolder = srcMboxFiles[i].ToString().Substring(pos11111 + 1);
@@ -59,16 +59,16 @@ namespace ZimbraConverterWizard
                         string strDestFolder = cfa83dfecb3e91e895a072a6e4cbd55b4.Text.ToString() + "\\" + strSuggestedDestFolder;
                         c0f6e790f71a71bcc18464665073bbfd1 = strDestFolder;
                         // When the per-user option is off, every file goes into the one mailbox
-                        // held in c63d69b98a515a566fec7969129c00e78. The other option box picks
+                        // held in mailboxInfo_to. The other option box picks
                         // between the mailbox root and a subfolder created under the root.
                         if (c301dfae4e0de8c4b8a9e83ac4f4c9ef1.Checked == false)
                         {
                             if (c1db24ad40611b25f6645ed17bc991b9f.Checked == true)
                             {
-                                cfba9c7dddb07fda2ac43b4ad794ad384 = Client.GetFolderInfo(c63d69b98a515a566fec7969129c00e78.RootUri);
+                                cfba9c7dddb07fda2ac43b4ad794ad384 = Client.GetFolderInfo(mailboxInfo_to.RootUri);
                             }
                             else
-                            { cfba9c7dddb07fda2ac43b4ad794ad384 = Client.CreateFolder(c63d69b98a515a566fec7969129c00e78.RootUri, strDestFolder); }
+                            { cfba9c7dddb07fda2ac43b4ad794ad384 = Client.CreateFolder(mailboxInfo_to.RootUri, strDestFolder); }
                         }
                         else
                         {
@@ -86,7 +86,7 @@ namespace ZimbraConverterWizard
                                     // Substring throw, and the catch at the end of this block
                                     // swallows it.
                                     strSourceFileName = strSourceFileName.Substring(strSourceDirectory.Length + 1);
-                                    int nPos = strSourceFileName.IndexOf('\\');
+                                    int nPos = strSourceFileName.IndexOf(Path.DirectorySeparatorChar);
                                     if (nPos != -1)
                                     {
                                         strSourceFileName = strSourceFileName.Substring(0, nPos);
@@ -139,7 +139,7 @@ namespace ZimbraConverterWizard
                                             // run before the folder steps below. If it throws, the
                                             // file is skipped through the catch at line 116.
                                             ExchangeMailboxInfo info2 = Client.GetMailboxInfo(strDestinationMailboxName);
-                                            c63d69b98a515a566fec7969129c00e78 = info2;
+                                            mailboxInfo_to = info2;
                                             string strSetForAppendingLog = strDestinationMailboxName;
                                             // The two log lines are written only when the target
                                             // user changes. Consecutive files for the same user
@@ -188,7 +188,7 @@ namespace ZimbraConverterWizard
                                                 // Searching from iSourceDirLen finds the separator
                                                 // just after the source directory. It assumes every
                                                 // path begins with strSourceDirectory.
-                                                pos11111 = srcMboxFiles[kpos1].ToString().IndexOf('\\', iSourceDirLen);
+                                                pos11111 = srcMboxFiles[kpos1].ToString().IndexOf(Path.DirectorySeparatorChar, iSourceDirLen);
                                                 if (pos11111 != -1)
                                                 {
                                                     pstrFirstPart11 = srcMboxFiles[kpos1].ToString().Substring(pos11111 + 1);
@@ -215,7 +215,7 @@ namespace ZimbraConverterWizard
                                             }
                                         }
                                         catch { }
-                                        cfba9c7dddb07fda2ac43b4ad794ad384 = Client.GetFolderInfo(c63d69b98a515a566fec7969129c00e78.RootUri);
+                                        cfba9c7dddb07fda2ac43b4ad794ad384 = Client.GetFolderInfo(mailboxInfo_to.RootUri);
                                     }
                                     else
                                     {
@@ -223,9 +223,9 @@ namespace ZimbraConverterWizard
                                         // and creates it only when the lookup leaves the out value
                                         // null. That way, a second file for the same user reuses
                                         // the folder.
-                                        bool retract = Client.FolderExists(c63d69b98a515a566fec7969129c00e78.RootUri, strDestFolder, out cfba9c7dddb07fda2ac43b4ad794ad384);
+                                        bool retract = Client.FolderExists(mailboxInfo_to.RootUri, strDestFolder, out cfba9c7dddb07fda2ac43b4ad794ad384);
                                         if (cfba9c7dddb07fda2ac43b4ad794ad384 == null)
-                                            cfba9c7dddb07fda2ac43b4ad794ad384 = Client.CreateFolder(c63d69b98a515a566fec7969129c00e78.RootUri, strDestFolder);
+                                            cfba9c7dddb07fda2ac43b4ad794ad384 = Client.CreateFolder(mailboxInfo_to.RootUri, strDestFolder);
                                     }
                                 }
                                 catch (Exception eee)
@@ -246,7 +246,7 @@ namespace ZimbraConverterWizard
                         // Any error outside the inner catches stops the whole run. Controls are
                         // re-enabled, and the summary, log lines and report are skipped.
                         DialogResult r = System.Windows.Forms.MessageBox.Show(ew1.Message);
-                        EnableDisableControls();
+                        ResetControls();
                         return;
                     }
                 }
@@ -258,7 +258,7 @@ namespace ZimbraConverterWizard
 
                 String strInfoMsg;
 
-                if (cba8d9ef490e5a30fd0e0ddd5f787bcb7)
+                if (test)
                     strInfoMsg = "Migration not completed. Resume option selected.";
                 else
                     strInfoMsg = "All mail, appointments and contacts successfully migrated to ";
@@ -275,7 +275,7 @@ namespace ZimbraConverterWizard
                     // path.
                     string strLog = "106#Complete:" + destFolder;
                     AppendNewLog(strLog);
-                    if (cba8d9ef490e5a30fd0e0ddd5f787bcb7 == false)
+                    if (test == false)
                     {
                         strLog = LanletraProductNamStr + "Migration worklflow completed for Zimbra eml file to EWS";
                         AppendNewLog(strLog);
@@ -288,17 +288,17 @@ namespace ZimbraConverterWizard
 
                 }
                 catch { }
-                EnableDisableControls();
+                ResetControls();
                 // The summary box is shown only after controls are re-enabled, so the form is
                 // usable once the user closes the box.
-                DialogResult rs = TopMostMessageBox.Show(strInfoMsg, cf105b6f176031a5865370b4eff079851);
-                if (c26c61321832837e3b4ee802173ea0a38 == true)
+                DialogResult rs = TopMostMessageBox.Show(strInfoMsg, messageBoxCaption);
+                if (sendResults == true)
                 {
-                    if (c71838d0969a06b11381a57bdbe49eddc == true)
+                    if (isStandAloneClient == true)
                         strInfoMsg = "All alerts and errors are appended in migration log file created.";
                     else
                         strInfoMsg = "All alerts and errors are appended in update log file created.";
-                    rs = TopMostMessageBox.Show(strInfoMsg, cf105b6f176031a5865370b4eff079851);
+                    rs = TopMostMessageBox.Show(strInfoMsg, messageBoxCaption);
                 }
 
                 // The report opens in Notepad only if the file exists in the
@@ -313,7 +313,7 @@ namespace ZimbraConverterWizard
             catch (Exception er1)
             {
                 DialogResult r = System.Windows.Forms.MessageBox.Show(er1.Message);
-                EnableDisableControls();
+                ResetControls();
                 return;
             }
         }
@@ -336,13 +336,13 @@ namespace ZimbraConverterWizard
                 {
                     try
                     {
-                        if (cba8d9ef490e5a30fd0e0ddd5f787bcb7)
+                        if (test)
                         {
                             break;
                         }
 
                         string strSuggestedDestFolder = string.Empty;
-                        int pos11111 = srcMboxFiles[i].ToString().LastIndexOf('\\');
+                        int pos11111 = srcMboxFiles[i].ToString().LastIndexOf(Path.DirectorySeparatorChar);
                         if (pos11111 != -1)
                         {
                             strSuggestedDestFolder = srcMboxFiles[i].ToString().Substring(pos11111 + 1);
@@ -357,10 +357,10 @@ namespace ZimbraConverterWizard
                         {
                             if (c1db24ad40611b25f6645ed17bc991b9f.Checked == true)
                             {
-                                cfba9c7dddb07fda2ac43b4ad794ad384 = Client.GetFolderInfo(c63d69b98a515a566fec7969129c00e78.RootUri);
+                                cfba9c7dddb07fda2ac43b4ad794ad384 = Client.GetFolderInfo(mailboxInfo_to.RootUri);
                             }
                             else
-                            { cfba9c7dddb07fda2ac43b4ad794ad384 = Client.CreateFolder(c63d69b98a515a566fec7969129c00e78.RootUri, strDestFolder); }
+                            { cfba9c7dddb07fda2ac43b4ad794ad384 = Client.CreateFolder(mailboxInfo_to.RootUri, strDestFolder); }
                         }
                         else
                         {
@@ -375,7 +375,7 @@ namespace ZimbraConverterWizard
                                     // the name used to match a user. For example,
                                     // "C:\src\bob\Sent.eml" gives "bob".
                                     strSourceFileName = strSourceFileName.Substring(strSourceDirectory.Length + 1);
-                                    int nPos = strSourceFileName.IndexOf('\\');
+                                    int nPos = strSourceFileName.IndexOf(Path.DirectorySeparatorChar);
                                     if (nPos != -1)
                                     {
                                         strSourceFileName = strSourceFileName.Substring(0, nPos);
@@ -412,7 +412,7 @@ namespace ZimbraConverterWizard
                                             // this mailbox. If the call fails, the file is
                                             // skipped.
                                             info2 = Client.GetMailboxInfo(strDestinationMailboxName);
-                                            c63d69b98a515a566fec7969129c00e78 = info2;
+                                            mailboxInfo_to = info2;
                                             string strSetForAppendingLog = strDestinationMailboxName;
                                             if (strSetForAppendingLog != strLastProcessedUser)
                                             {
@@ -453,7 +453,7 @@ namespace ZimbraConverterWizard
 
                                             for (kpos1 = 0; kpos1 < srcMboxFiles.Count; kpos1++)
                                             {
-                                                pos11111 = srcMboxFiles[kpos1].ToString().IndexOf('\\', iSourceDirLen);
+                                                pos11111 = srcMboxFiles[kpos1].ToString().IndexOf(Path.DirectorySeparatorChar, iSourceDirLen);
                                                 if (pos11111 != -1)
                                                 {
                                                     pstrFirstPart11 = srcMboxFiles[kpos1].ToString().Substring(pos11111 + 1);
@@ -478,14 +478,14 @@ namespace ZimbraConverterWizard
                                             }
                                         }
                                         catch { }
-                                        cfba9c7dddb07fda2ac43b4ad794ad384 = Client.GetFolderInfo(c63d69b98a515a566fec7969129c00e78.RootUri);
+                                        cfba9c7dddb07fda2ac43b4ad794ad384 = Client.GetFolderInfo(mailboxInfo_to.RootUri);
                                     }
                                     else
                                     {
                                         bool retract;
                                         // Reuses the destination folder if it exists under the
                                         // user's root; otherwise it is created.
-                                        retract = Client.FolderExists(c63d69b98a515a566fec7969129c00e78.RootUri, strDestFolder, out cfba9c7dddb07fda2ac43b4ad794ad384); if (cfba9c7dddb07fda2ac43b4ad794ad384 == null) cfba9c7dddb07fda2ac43b4ad794ad384 = Client.CreateFolder(c63d69b98a515a566fec7969129c00e78.RootUri, strDestFolder);
+                                        retract = Client.FolderExists(mailboxInfo_to.RootUri, strDestFolder, out cfba9c7dddb07fda2ac43b4ad794ad384); if (cfba9c7dddb07fda2ac43b4ad794ad384 == null) cfba9c7dddb07fda2ac43b4ad794ad384 = Client.CreateFolder(mailboxInfo_to.RootUri, strDestFolder);
                                     }
                                 }
                                 catch
@@ -503,7 +503,7 @@ namespace ZimbraConverterWizard
                     catch (Exception ew1)
                     {
                         DialogResult r = System.Windows.Forms.MessageBox.Show(ew1.Message);
-                        EnableDisableControls();
+                        ResetControls();
                         return;
                     }
 
@@ -514,7 +514,7 @@ namespace ZimbraConverterWizard
 
                 String strInfoMsg;
 
-                if (cba8d9ef490e5a30fd0e0ddd5f787bcb7)
+                if (test)
                     strInfoMsg = "Migration not completed. Resume option selected.";
                 else
                     strInfoMsg = "All mail, appointments and contacts successfully migrated to ";
@@ -530,7 +530,7 @@ namespace ZimbraConverterWizard
                 {
                     string strLog = "106#Complete:" + destFolder;
                     AppendNewLog(strLog);
-                    if (cba8d9ef490e5a30fd0e0ddd5f787bcb7 == false)
+                    if (test == false)
                     {
                         strLog = LanletraProductNamStr + "Migration worklflow completed for Zimbra eml file to EWS";
                         AppendNewLog(strLog);
@@ -543,15 +543,15 @@ namespace ZimbraConverterWizard
 
                 }
                 catch { }
-                EnableDisableControls();
-                DialogResult rs = TopMostMessageBox.Show(strInfoMsg, cf105b6f176031a5865370b4eff079851);
-                if (c26c61321832837e3b4ee802173ea0a38 == true)
+                ResetControls();
+                DialogResult rs = TopMostMessageBox.Show(strInfoMsg, messageBoxCaption);
+                if (sendResults == true)
                 {
-                    if (c71838d0969a06b11381a57bdbe49eddc == true)
+                    if (isStandAloneClient == true)
                         strInfoMsg = "All alerts and errors are appended in migration log file created.";
                     else
                         strInfoMsg = "All alerts and errors are appended in update log file created.";
-                    rs = TopMostMessageBox.Show(strInfoMsg, cf105b6f176031a5865370b4eff079851);
+                    rs = TopMostMessageBox.Show(strInfoMsg, messageBoxCaption);
                 }
 
                 string szShellPath = c7f151073081b97f28c19ca3fbea8b70e + "\\Migration Report.log";
@@ -565,7 +565,7 @@ namespace ZimbraConverterWizard
             catch (Exception er1)
             {
                 DialogResult r = System.Windows.Forms.MessageBox.Show(er1.Message);
-                EnableDisableControls();
+                ResetControls();
                 return;
             }
         }
@@ -589,13 +589,13 @@ namespace ZimbraConverterWizard
                         string strDestFolder = cfa83dfecb3e91e895a072a6e4cbd55b4.Text.ToString();
                         // The pause flag is checked after the client is created. A pause therefore
                         // breaks out without disposing that file's client.
-                        if (cba8d9ef490e5a30fd0e0ddd5f787bcb7)
+                        if (test)
                         {
                             break;
                         }
 
                         string strSuggestedDestFolder = string.Empty;
-                        int pos11111 = srcMboxFiles[i].ToString().LastIndexOf('\\');
+                        int pos11111 = srcMboxFiles[i].ToString().LastIndexOf(Path.DirectorySeparatorChar);
                         if (pos11111 != -1)
                         {
                             strSuggestedDestFolder = srcMboxFiles[i].ToString().Substring(pos11111 + 1);
@@ -607,11 +607,11 @@ namespace ZimbraConverterWizard
                         try
                         {
                             strDestFolder = strDestFolder + "\\" + strSuggestedDestFolder;
-                            // When c1b94388110e8ec2dc834eb837250396f is 22, files go straight into
+                            // When selectedTargetIndex is 22, files go straight into
                             // the entered folder and no per-file subfolder is made. Otherwise the
                             // subfolder is created only if it does not exist yet. Failures here
                             // are ignored and migration proceeds.
-                            if (c1b94388110e8ec2dc834eb837250396f == 22)
+                            if (selectedTargetIndex == 22)
                             {
                                 strDestFolder = cfa83dfecb3e91e895a072a6e4cbd55b4.Text.ToString();
                             }
@@ -636,7 +636,7 @@ namespace ZimbraConverterWizard
                     catch (Exception ew1)
                     {
                         DialogResult r = System.Windows.Forms.MessageBox.Show(ew1.Message);
-                        EnableDisableControls();
+                        ResetControls();
                         return;
                     }
                 }
@@ -646,7 +646,7 @@ namespace ZimbraConverterWizard
 
                 String strInfoMsg;
 
-                if (cba8d9ef490e5a30fd0e0ddd5f787bcb7)
+                if (test)
                     strInfoMsg = "Migration not completed. Resume option selected.";
                 else
                     strInfoMsg = "All mail, appointments and contacts successfully migrated to ";
@@ -655,7 +655,7 @@ namespace ZimbraConverterWizard
                 // Only these target codes get the folder name appended to the summary. For any
                 // other code, strLog stays empty and an empty line is still passed to
                 // AppendNewLog.
-                bool bKnownImapTarget = c1b94388110e8ec2dc834eb837250396f == 13 || c1b94388110e8ec2dc834eb837250396f == 21 || c1b94388110e8ec2dc834eb837250396f == 14 || c1b94388110e8ec2dc834eb837250396f == 22 || c1b94388110e8ec2dc834eb837250396f == 23;
+                bool bKnownImapTarget = selectedTargetIndex == 13 || selectedTargetIndex == 21 || selectedTargetIndex == 14 || selectedTargetIndex == 22 || selectedTargetIndex == 23;
                 if (bKnownImapTarget)
                     strInfoMsg = strInfoMsg + @"\" + destFolder;
 
@@ -665,7 +665,7 @@ namespace ZimbraConverterWizard
                     if (bKnownImapTarget)
                         strLog = "106#Complete:" + destFolder;
                     AppendNewLog(strLog);
-                    if (cba8d9ef490e5a30fd0e0ddd5f787bcb7 == false)
+                    if (test == false)
                     {
                         strLog = LanletraProductNamStr + "Migration worklflow completed for Zimbra eml file to EWS";
                         AppendNewLog(strLog);
@@ -677,15 +677,15 @@ namespace ZimbraConverterWizard
                     }
                 }
                 catch { }
-                EnableDisableControls();
-                DialogResult rs = TopMostMessageBox.Show(strInfoMsg, cf105b6f176031a5865370b4eff079851);
-                if (c26c61321832837e3b4ee802173ea0a38 == true)
+                ResetControls();
+                DialogResult rs = TopMostMessageBox.Show(strInfoMsg, messageBoxCaption);
+                if (sendResults == true)
                 {
-                    if (c71838d0969a06b11381a57bdbe49eddc == true)
+                    if (isStandAloneClient == true)
                         strInfoMsg = "All alerts and errors are appended in migration log file created.";
                     else
                         strInfoMsg = "All alerts and errors are appended in update log file created.";
-                    rs = TopMostMessageBox.Show(strInfoMsg, cf105b6f176031a5865370b4eff079851);
+                    rs = TopMostMessageBox.Show(strInfoMsg, messageBoxCaption);
                 }
 
                 string szShellPath = c7f151073081b97f28c19ca3fbea8b70e + "\\Migration Report.log";
@@ -697,7 +697,7 @@ namespace ZimbraConverterWizard
             catch (Exception er1)
             {
                 DialogResult r = System.Windows.Forms.MessageBox.Show(er1.Message);
-                EnableDisableControls();
+                ResetControls();
                 return;
             }
         }

@@ -1,9 +1,8 @@
 using System;
 using System.Windows.Forms;
+using StringTable = ZimbraConverterWizard.EncryptedStrings;
 using Aspose.Email;
-using Aspose.Email.Storage.Pst;
 using Microsoft.Identity.Client;
-using NReco.PdfGenerator;
 
 namespace ZimbraConverterWizard
 {

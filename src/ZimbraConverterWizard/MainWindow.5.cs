@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Aspose.Email.Clients;
+using Microsoft.Identity.Client;
 
 namespace ZimbraConverterWizard
 {

@@ -34,10 +34,10 @@ namespace ZimbraConverterWizard
                             break;
 
                         string fileName = string.Empty;
-                        // Only a backslash is treated as a separator. With none present, fileName
+                        // Only the path separator is treated as a separator. With none present, fileName
                         // stays empty and the output goes straight into the destination root
                         // instead of a per-mailbox subfolder.
-                        int ind = srcMboxFiles[i].ToString().LastIndexOf('\\');
+                        int ind = srcMboxFiles[i].ToString().LastIndexOf(Path.DirectorySeparatorChar);
                         if (ind != -1)
                         {
                             fileName = srcMboxFiles[i].ToString().Substring(ind + 1);
@@ -78,21 +78,21 @@ namespace ZimbraConverterWizard
                     // The first entry is always written with the export message. The conditional
                     // entry below adds a second line chosen by the test flag.
                     string logMsg = Strings.EmailExportSuccessful + "--" + txtDesFolder.Text.Trim();
-                    GenerateLog(logMsg);
+                    AppendNewLog(logMsg);
                     if (test)
-                        GenerateLog(Strings.EmailExportSuccessful + "--" + txtDesFolder.Text.Trim());
+                        AppendNewLog(Strings.EmailExportSuccessful + "--" + txtDesFolder.Text.Trim());
                     else
-                        GenerateLog(Strings.EmailImportSuccessful + "--" + txtDesFolder.Text.Trim());
+                        AppendNewLog(Strings.EmailImportSuccessful + "--" + txtDesFolder.Text.Trim());
                 }
                 catch { }
 
-                // The destination is read before clearComponents, which may clear txtDesFolder.
+                // The destination is read before ResetControls, which may clear txtDesFolder.
                 // Reading it afterwards could give the wrong folder to open.
                 string desFolderName = txtDesFolder.Text;
-                clearComponents();
+                ResetControls();
                 DialogResult dresult;
 
-                dresult = TopMostMessageBox.Show(resultString, title);
+                dresult = TopMostMessageBox.Show(resultString, messageBoxCaption);
 
                 // When results are to be sent, a second dialog shows which report file type
                 // applies: the standalone client text or the general text.
@@ -103,7 +103,7 @@ namespace ZimbraConverterWizard
                         reportToView = Strings.ReportFileTypeBoxClient;
                     else
                         reportToView = Strings.ReportFileTypeBox;
-                    DialogResult sendEmailResult = TopMostMessageBox.Show(reportToView, title);
+                    DialogResult sendEmailResult = TopMostMessageBox.Show(reportToView, messageBoxCaption);
                 }
 
                 string reportFile;
@@ -149,7 +149,7 @@ namespace ZimbraConverterWizard
                             break;
 
                         string fileName = string.Empty;
-                        int ind = srcMboxFiles[i].ToString().LastIndexOf('\\');
+                        int ind = srcMboxFiles[i].ToString().LastIndexOf(Path.DirectorySeparatorChar);
                         if (ind != -1)
                         {
                             fileName = srcMboxFiles[i].ToString().Substring(ind + 1);
@@ -180,21 +180,21 @@ namespace ZimbraConverterWizard
                 try
                 {
                     string logMsg = Strings.EmailExportSuccessful + "--" + txtDesFolder.Text.Trim();
-                    GenerateLog(logMsg);
+                    AppendNewLog(logMsg);
                     if (test)
-                        GenerateLog(Strings.EmailExportSuccessful + "--" + txtDesFolder.Text.Trim());
+                        AppendNewLog(Strings.EmailExportSuccessful + "--" + txtDesFolder.Text.Trim());
                     else
-                        GenerateLog(Strings.EmailImportSuccessful + "--" + txtDesFolder.Text.Trim());
+                        AppendNewLog(Strings.EmailImportSuccessful + "--" + txtDesFolder.Text.Trim());
                 }
                 catch { }
 
                 string desFolderName = txtDesFolder.Text;
-                // The destination is captured before clearComponents for the same reason as in
+                // The destination is captured before ResetControls for the same reason as in
                 // ExportM365Type1.
-                clearComponents();
+                ResetControls();
                 DialogResult dresult;
 
-                dresult = TopMostMessageBox.Show(resultString, title);
+                dresult = TopMostMessageBox.Show(resultString, messageBoxCaption);
 
                 if (sendResults)
                 {
@@ -203,7 +203,7 @@ namespace ZimbraConverterWizard
                         reportToView = Strings.ReportFileTypeBoxClient;
                     else
                         reportToView = Strings.ReportFileTypeBox;
-                    dresult = TopMostMessageBox.Show(reportToView, title);
+                    dresult = TopMostMessageBox.Show(reportToView, messageBoxCaption);
                 }
 
                 string reportFile;
@@ -243,7 +243,7 @@ namespace ZimbraConverterWizard
                             break;
 
                         string fileName = string.Empty;
-                        int ind = srcMboxFiles[i].ToString().LastIndexOf('\\');
+                        int ind = srcMboxFiles[i].ToString().LastIndexOf(Path.DirectorySeparatorChar);
                         if (ind != -1)
                         {
                             fileName = srcMboxFiles[i].ToString().Substring(ind + 1);
@@ -275,19 +275,19 @@ namespace ZimbraConverterWizard
                 try
                 {
                     string logMsg = Strings.EmailExportSuccessful + "--" + txtDesFolder.Text.Trim();
-                    GenerateLog(logMsg);
+                    AppendNewLog(logMsg);
                     if (test)
-                        GenerateLog(Strings.EmailExportSuccessful + "--" + txtDesFolder.Text.Trim());
+                        AppendNewLog(Strings.EmailExportSuccessful + "--" + txtDesFolder.Text.Trim());
                     else
-                        GenerateLog(Strings.EmailImportSuccessful + "--" + txtDesFolder.Text.Trim());
+                        AppendNewLog(Strings.EmailImportSuccessful + "--" + txtDesFolder.Text.Trim());
                 }
                 catch { }
 
                 string desFolderName = txtDesFolder.Text;
-                clearComponents();
+                ResetControls();
                 DialogResult dresult;
 
-                dresult = TopMostMessageBox.Show(resultString, title);
+                dresult = TopMostMessageBox.Show(resultString, messageBoxCaption);
 
                 if (sendResults)
                 {
@@ -296,7 +296,7 @@ namespace ZimbraConverterWizard
                         reportToView = Strings.ReportFileTypeBoxClient;
                     else
                         reportToView = Strings.ReportFileTypeBox;
-                    dresult = TopMostMessageBox.Show(reportToView, title);
+                    dresult = TopMostMessageBox.Show(reportToView, messageBoxCaption);
                 }
 
                 string reportFile;
@@ -333,7 +333,7 @@ namespace ZimbraConverterWizard
                             break;
 
                         string fileName = string.Empty;
-                        int ind = srcMboxFiles[i].ToString().LastIndexOf('\\');
+                        int ind = srcMboxFiles[i].ToString().LastIndexOf(Path.DirectorySeparatorChar);
                         if (ind != -1)
                         {
                             fileName = srcMboxFiles[i].ToString().Substring(ind + 1);
@@ -364,19 +364,19 @@ namespace ZimbraConverterWizard
                 try
                 {
                     string logMsg = Strings.EmailExportSuccessful + "--" + txtDesFolder.Text.Trim();
-                    GenerateLog(logMsg);
+                    AppendNewLog(logMsg);
                     if (test)
-                        GenerateLog(Strings.EmailExportSuccessful + "--" + txtDesFolder.Text.Trim());
+                        AppendNewLog(Strings.EmailExportSuccessful + "--" + txtDesFolder.Text.Trim());
                     else
-                        GenerateLog(Strings.EmailImportSuccessful + "--" + txtDesFolder.Text.Trim());
+                        AppendNewLog(Strings.EmailImportSuccessful + "--" + txtDesFolder.Text.Trim());
                 }
                 catch { }
 
                 string desFolderName = txtDesFolder.Text;
-                clearComponents();
+                ResetControls();
                 DialogResult dresult;
 
-                dresult =TopMostMessageBox.Show(resultString, title);
+                dresult =TopMostMessageBox.Show(resultString, messageBoxCaption);
 
                 if (sendResults)
                 {
@@ -385,7 +385,7 @@ namespace ZimbraConverterWizard
                         reportToView = Strings.ReportFileTypeBoxClient;
                     else
                         reportToView = Strings.ReportFileTypeBox;
-                    dresult = TopMostMessageBox.Show(reportToView, title);
+                    dresult = TopMostMessageBox.Show(reportToView, messageBoxCaption);
                 }
 
                 string reportFile;
@@ -433,7 +433,7 @@ namespace ZimbraConverterWizard
                     if (IsInitialized == 4)
                     {
                         string resultString1 = Strings.PDFConverterInstall;
-                        DialogResult dresult = TopMostMessageBox.Show(resultString1, title);
+                        TopMostMessageBox.Show(resultString1, messageBoxCaption);
                         // This return happens before CloseWord is called.
                         return;
                     }
@@ -451,7 +451,7 @@ namespace ZimbraConverterWizard
                             break;
 
                         string fileName = string.Empty;
-                        int ind = srcMboxFiles[i].ToString().LastIndexOf('\\');
+                        int ind = srcMboxFiles[i].ToString().LastIndexOf(Path.DirectorySeparatorChar);
                         if (ind != -1)
                         {
                             fileName = srcMboxFiles[i].ToString().Substring(ind + 1);
@@ -490,19 +490,19 @@ namespace ZimbraConverterWizard
                 try
                 {
                     string logMsg = Strings.EmailExportSuccessful + "--" + txtDesFolder.Text.Trim();
-                    GenerateLog(logMsg);
+                    AppendNewLog(logMsg);
                     if (test)
-                        GenerateLog(Strings.EmailExportSuccessful + "--" + txtDesFolder.Text.Trim());
+                        AppendNewLog(Strings.EmailExportSuccessful + "--" + txtDesFolder.Text.Trim());
                     else
-                        GenerateLog(Strings.EmailImportSuccessful + "--" + txtDesFolder.Text.Trim());
+                        AppendNewLog(Strings.EmailImportSuccessful + "--" + txtDesFolder.Text.Trim());
                 }
                 catch { }
 
                 string desFolderName = txtDesFolder.Text;
-                clearComponents();
+                ResetControls();
                 DialogResult dresult;
 
-                dresult = TopMostMessageBox.Show(resultString, title);
+                dresult = TopMostMessageBox.Show(resultString, messageBoxCaption);
 
                 if (sendResults)
                 {
@@ -511,7 +511,7 @@ namespace ZimbraConverterWizard
                         reportToView = Strings.ReportFileTypeBoxClient;
                     else
                         reportToView = Strings.ReportFileTypeBox;
-                    dresult = TopMostMessageBox.Show(reportToView, title);
+                    dresult = TopMostMessageBox.Show(reportToView, messageBoxCaption);
                 }
 
                 string reportFile;
@@ -555,7 +555,7 @@ namespace ZimbraConverterWizard
                     if (IsInitialized == 4)
                     {
                         string resultString1 = Strings.PDFConverterInstall;
-                        DialogResult dresult = TopMostMessageBox.Show(resultString1, title);
+                        TopMostMessageBox.Show(resultString1, messageBoxCaption);
                         return;
                     }
                 }
@@ -571,7 +571,7 @@ namespace ZimbraConverterWizard
                         if (test)
                             break;
                         string fileName = string.Empty;
-                        int ind = srcMboxFiles[i].ToString().LastIndexOf('\\');
+                        int ind = srcMboxFiles[i].ToString().LastIndexOf(Path.DirectorySeparatorChar);
                         if (ind != -1)
                         {
                             fileName = srcMboxFiles[i].ToString().Substring(ind + 1);
@@ -610,20 +610,20 @@ namespace ZimbraConverterWizard
                 try
                 {
                     string logMsg = Strings.EmailExportSuccessful + "--" + txtDesFolder.Text.Trim();
-                    GenerateLog(logMsg);
+                    AppendNewLog(logMsg);
                     if (test)
-                        GenerateLog(Strings.EmailExportSuccessful + "--" + txtDesFolder.Text.Trim());
+                        AppendNewLog(Strings.EmailExportSuccessful + "--" + txtDesFolder.Text.Trim());
                     else
-                        GenerateLog(Strings.EmailImportSuccessful + "--" + txtDesFolder.Text.Trim());
+                        AppendNewLog(Strings.EmailImportSuccessful + "--" + txtDesFolder.Text.Trim());
                 }
                 catch { }
 
                 string desFolderName = txtDesFolder.Text;
-                // The destination is captured first because clearComponents runs next.
-                clearComponents();
+                // The destination is captured first because ResetControls runs next.
+                ResetControls();
                 DialogResult dresult;
 
-                dresult = TopMostMessageBox.Show(resultString, title);
+                dresult = TopMostMessageBox.Show(resultString, messageBoxCaption);
 
                 if (sendResults)
                 {
@@ -632,7 +632,7 @@ namespace ZimbraConverterWizard
                         reportToView = Strings.ReportFileTypeBoxClient;
                     else
                         reportToView = Strings.ReportFileTypeBox;
-                    dresult = TopMostMessageBox.Show(reportToView, title);
+                    dresult = TopMostMessageBox.Show(reportToView, messageBoxCaption);
                 }
 
                 string reportFile;

@@ -9,10 +9,7 @@ using System.Text;
 using System.Windows.Forms;
 using Microsoft.Identity.Client;
 using SharpCompress.Common;
-using SharpCompress.Reader;
-using Aspose.Email.Mapi;
-using Aspose.Email.Mime;
-using NReco.PdfGenerator;
+using SharpCompress.Readers;
 using iTextSharp.text;
 using iTextSharp.text.pdf;
 
@@ -28,12 +25,12 @@ namespace ZimbraConverterWizard
         {
           // Cancellation is checked only between files. A file already started runs to completion
           // inside ReadFolderStructure.
-          if (this.cba8d9ef490e5a30fd0e0ddd5f787bcb7)
+          if (this.test)
             break;
           string str1 = string.Empty;
-          // The last path segment names the output subfolder. With no backslash the name is empty,
+          // The last path segment names the output subfolder. With no path separator the name is empty,
           // and all files share "CovertedMboxes_".
-          int num = this.srcMboxFiles[i].ToString().LastIndexOf('\\');
+          int num = this.srcMboxFiles[i].ToString().LastIndexOf(Path.DirectorySeparatorChar);
           if (num != -1)
             str1 = this.srcMboxFiles[i].ToString().Substring(num + 1);
           string str2 = this.cfa83dfecb3e91e895a072a6e4cbd55b4.Text + "\\CovertedMboxes_" + str1;
@@ -43,7 +40,7 @@ namespace ZimbraConverterWizard
           this.ReadFolderStructure(4, null, str2, this.srcMboxFiles[i].ToString(), "", null);
         }
         string text;
-        if (this.cba8d9ef490e5a30fd0e0ddd5f787bcb7)
+        if (this.test)
           text = "Conversion has been cancelled ...";
         else
           text = "Conversion has been completed successfully ...";
@@ -51,11 +48,11 @@ namespace ZimbraConverterWizard
         try
         {
           string destination = @"C:\MBOXConverter_ZENRENEX\Backup\" + this.cfa83dfecb3e91e895a072a6e4cbd55b4.Text.Trim();
-          this.cb99b90924048b09bb5a7be52c828947c(destination);
-          if (this.cba8d9ef490e5a30fd0e0ddd5f787bcb7)
-            this.cb99b90924048b09bb5a7be52c828947c(@"C:\MBOXConverter_ZENRENEX\Backup+");
+          this.AppendNewLog(destination);
+          if (this.test)
+            this.AppendNewLog(@"C:\MBOXConverter_ZENRENEX\Backup+");
           else
-            this.cb99b90924048b09bb5a7be52c828947c(@"C:\MBOXConverter_ZENRENEX\Backup_Completed");
+            this.AppendNewLog(@"C:\MBOXConverter_ZENRENEX\Backup_Completed");
         }
         catch
         {
@@ -63,14 +60,14 @@ namespace ZimbraConverterWizard
         string path1 = this.cfa83dfecb3e91e895a072a6e4cbd55b4.Text;
         // This runs before the message boxes, so the UI state is reset before the user is
         // prompted.
-        this.cfce16f4ea2ff260e41f75a0e19eb63ee();
-        int num1 = (int) MainWindow.TopMostMessageBox.Show(text, this.cf105b6f176031a5865370b4eff079851);
-        if (this.c26c61321832837e3b4ee802173ea0a38)
+        this.ResetControls();
+        int num1 = (int) MainWindow.TopMostMessageBox.Show(text, this.messageBoxCaption);
+        if (this.sendResults)
         {
           string str = "Do you want me to login your backup channel 'Zimbra' in WORD (2007,2010, 2013) ?";
-          if (this.c71838d0969a06b11381a57bdbe49eddc)
+          if (this.isStandAloneClient)
             str = "Do you want me to send 'Converted ZENRENEX Result' to the Zimbra in Word format?";
-          int num2 = (int)MainWindow.TopMostMessageBox.Show(str, this.cf105b6f176031a5865370b4eff079851);
+          int num2 = (int)MainWindow.TopMostMessageBox.Show(str, this.messageBoxCaption);
         }
         string path2 = this.c7f151073081b97f28c19ca3fbea8b70e + "\\Backup\\ZENRENEX.rtf";
         if (File.Exists(path2))
@@ -97,12 +94,12 @@ namespace ZimbraConverterWizard
           // Each file has its own try block, so one failing file does not stop the rest.
           try
           {
-            if (this.cba8d9ef490e5a30fd0e0ddd5f787bcb7)
+            if (this.test)
               break;
             string path = string.Empty;
             string str = string.Empty;
-            int num = this.srcMboxFiles[index].ToString().LastIndexOf('\\');
-            // Without a backslash the path stays empty, and ReadFolderStructure receives an empty
+            int num = this.srcMboxFiles[index].ToString().LastIndexOf(Path.DirectorySeparatorChar);
+            // Without a path separator the path stays empty, and ReadFolderStructure receives an empty
             // destination.
             if (num != -1)
             {
@@ -124,19 +121,19 @@ namespace ZimbraConverterWizard
           }
         }
         string text;
-        if (this.cba8d9ef490e5a30fd0e0ddd5f787bcb7)
+        if (this.test)
           text = "Conversion has been cancelled ...";
         else
           text = "Conversion has been completed successfully ...";
         string destination = this.cfa83dfecb3e91e895a072a6e4cbd55b4.Text.Trim();
         text += "\r\n\r\nOutput Folder:   " + destination;
         string path1 = this.cfa83dfecb3e91e895a072a6e4cbd55b4.Text;
-        this.cfce16f4ea2ff260e41f75a0e19eb63ee();
-        int num1 = (int) MainWindow.TopMostMessageBox.Show(text, this.cf105b6f176031a5865370b4eff079851);
-        if (this.c26c61321832837e3b4ee802173ea0a38)
+        this.ResetControls();
+        int num1 = (int) MainWindow.TopMostMessageBox.Show(text, this.messageBoxCaption);
+        if (this.sendResults)
         {
           string str = "Do you want me to send the converted result to the Zimbra?";
-          MainWindow.TopMostMessageBox.Show(str, this.cf105b6f176031a5865370b4eff079851);
+          MainWindow.TopMostMessageBox.Show(str, this.messageBoxCaption);
         }
         string path2 = this.c7f151073081b97f28c19ca3fbea8b70e + "\\Backup\\ZENRENEX.rtf";
         if (File.Exists(path2))
@@ -162,10 +159,10 @@ namespace ZimbraConverterWizard
         {
           try
           {
-            if (this.cba8d9ef490e5a30fd0e0ddd5f787bcb7)
+            if (this.test)
               break;
             string str = string.Empty;
-            int num = this.srcMboxFiles[index1].ToString().LastIndexOf('\\');
+            int num = this.srcMboxFiles[index1].ToString().LastIndexOf(Path.DirectorySeparatorChar);
             if (num != -1)
               str = this.srcMboxFiles[index1].ToString().Substring(num + 1);
             string destination = this.cfa83dfecb3e91e895a072a6e4cbd55b4.Text + "\\CovertedMboxes_" + str;
@@ -189,7 +186,7 @@ namespace ZimbraConverterWizard
           ++index1;
         }
         string text;
-        if (this.cba8d9ef490e5a30fd0e0ddd5f787bcb7)
+        if (this.test)
           text = "Conversion has been cancelled ...";
         else
           text = "Conversion has been completed successfully ...";
@@ -197,24 +194,24 @@ namespace ZimbraConverterWizard
         try
         {
           string destination1 = @"C:\MBOXConverter_ZENRENEX\Backup\" + this.cfa83dfecb3e91e895a072a6e4cbd55b4.Text.Trim();
-          this.cb99b90924048b09bb5a7be52c828947c(destination1);
-          if (this.cba8d9ef490e5a30fd0e0ddd5f787bcb7)
-            this.cb99b90924048b09bb5a7be52c828947c(@"C:\MBOXConverter_ZENRENEX\Backup+");
+          this.AppendNewLog(destination1);
+          if (this.test)
+            this.AppendNewLog(@"C:\MBOXConverter_ZENRENEX\Backup+");
           else
-            this.cb99b90924048b09bb5a7be52c828947c(@"C:\MBOXConverter_ZENRENEX\Backup_Completed");
+            this.AppendNewLog(@"C:\MBOXConverter_ZENRENEX\Backup_Completed");
         }
         catch
         {
         }
         string str1 = this.cfa83dfecb3e91e895a072a6e4cbd55b4.Text;
-        this.cfce16f4ea2ff260e41f75a0e19eb63ee();
-        int num1 = (int) MainWindow.TopMostMessageBox.Show(text, this.cf105b6f176031a5865370b4eff079851);
-        if (this.c26c61321832837e3b4ee802173ea0a38)
+        this.ResetControls();
+        int num1 = (int) MainWindow.TopMostMessageBox.Show(text, this.messageBoxCaption);
+        if (this.sendResults)
         {
           string str = "Do you want me to login your backup channel 'Zimbra' in WORD (2007,2010, 2013) ?";
-          if (this.c71838d0969a06b11381a57bdbe49eddc)
+          if (this.isStandAloneClient)
             str = "Do you want me to send 'Converted ZENRENEX Result' to the Zimbra in Word format?";
-          int num2 = (int) MainWindow.TopMostMessageBox.Show(str, this.cf105b6f176031a5865370b4eff079851);
+          int num2 = (int) MainWindow.TopMostMessageBox.Show(str, this.messageBoxCaption);
         }
         string path = this.c7f151073081b97f28c19ca3fbea8b70e + "\\Backup\\ZENRENEX.rtf";
         if (File.Exists(path))
@@ -247,18 +244,18 @@ namespace ZimbraConverterWizard
     {
       try
       {
-        if (this.cd673eca5bc75c588fb91781240a4a787 != null)
+        if (this.workerThread != null)
         {
-          if (this.cd673eca5bc75c588fb91781240a4a787 != null)
-            this.cd673eca5bc75c588fb91781240a4a787.Suspend();
-          int num1 = (int) MessageBox.Show("Currently, ZENRENEX is in progress ..\r\n\r\nPlease, try to close the progress ...", this.cf105b6f176031a5865370b4eff079851, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-          if (this.cd673eca5bc75c588fb91781240a4a787 != null)
-            this.cd673eca5bc75c588fb91781240a4a787.Resume();
+          if (this.workerThread != null)
+            this.workerThread.Suspend();
+          int num1 = (int) MessageBox.Show("Currently, ZENRENEX is in progress ..\r\n\r\nPlease, try to close the progress ...", this.messageBoxCaption, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+          if (this.workerThread != null)
+            this.workerThread.Resume();
           e.Cancel = true;
         }
         else
         {
-          if (MessageBox.Show("Do you want to close 'MBox Converter Pro' ?", this.cf105b6f176031a5865370b4eff079851, MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
+          if (MessageBox.Show("Do you want to close 'MBox Converter Pro' ?", this.messageBoxCaption, MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
           {
             e.Cancel = true;
           }
@@ -365,13 +362,13 @@ namespace ZimbraConverterWizard
           // Limits apply only when this flag is false. The first matching edition decides: a limit
           // of 1, 5 or 100 archives. On exceeding it, the whole scan returns rather than skipping
           // the file.
-          if (!this.c26c61321832837e3b4ee802173ea0a38)
+          if (!this.sendResults)
           {
             if (this.c7f67f48271a8c02818a1177245067ca5)
             {
               if (this.c73604d918f649cdee17f44e43081b0d0 > 1)
               {
-                MainWindow.TopMostMessageBox.Show("The demo version converts only one archive file.\r\n\r\nPlease activate the full version to convert more files.", this.cf105b6f176031a5865370b4eff079851);
+                MainWindow.TopMostMessageBox.Show("The demo version converts only one archive file.\r\n\r\nPlease activate the full version to convert more files.", this.messageBoxCaption);
                 return;
               }
             }
@@ -379,7 +376,7 @@ namespace ZimbraConverterWizard
             {
               if (this.c73604d918f649cdee17f44e43081b0d0 > 5)
               {
-                MainWindow.TopMostMessageBox.Show("This edition converts up to 5 archive files.\r\n\r\nPlease upgrade to convert more files.", this.cf105b6f176031a5865370b4eff079851);
+                MainWindow.TopMostMessageBox.Show("This edition converts up to 5 archive files.\r\n\r\nPlease upgrade to convert more files.", this.messageBoxCaption);
                 return;
               }
             }
@@ -387,7 +384,7 @@ namespace ZimbraConverterWizard
             {
               if (this.c73604d918f649cdee17f44e43081b0d0 > 100)
               {
-                MainWindow.TopMostMessageBox.Show("This edition converts up to 100 archive files.\r\n\r\nPlease upgrade to convert more files.", this.cf105b6f176031a5865370b4eff079851);
+                MainWindow.TopMostMessageBox.Show("This edition converts up to 100 archive files.\r\n\r\nPlease upgrade to convert more files.", this.messageBoxCaption);
                 return;
               }
             }
@@ -401,7 +398,7 @@ namespace ZimbraConverterWizard
               // continues. If the size cannot be read, the file is processed anyway.
               if (length > 4294967296L)
               {
-                MainWindow.TopMostMessageBox.Show("The demo version converts archive files up to 4 GB only.", this.cf105b6f176031a5865370b4eff079851, MessageBoxButtons.OK);
+                MainWindow.TopMostMessageBox.Show("The demo version converts archive files up to 4 GB only.", this.messageBoxCaption, MessageBoxButtons.OK);
                 continue;
               }
             }
@@ -410,7 +407,7 @@ namespace ZimbraConverterWizard
             }
           }
           name = string.Empty;
-          index = file.LastIndexOf('\\');
+          index = file.LastIndexOf(Path.DirectorySeparatorChar);
           if (index != -1)
             name = file.Substring(index + 1);
           // Add1 runs on the UI thread via Invoke and stores the new node in a field, which is
@@ -423,7 +420,7 @@ namespace ZimbraConverterWizard
             {
               // The reader walks the tar entries forward only, so state such as a pending long
               // name must be carried from one entry to the next.
-              IReader reader = ReaderFactory.Open(stream, SharpCompress.Common.Options.KeepStreamsOpen);
+              IReader reader = ReaderFactory.Open(stream, new ReaderOptions { LeaveStreamOpen = true });
               bool hasLongName = false;
               string longName = string.Empty;
               int entryIndex = 0;
@@ -439,12 +436,12 @@ namespace ZimbraConverterWizard
                     // A "@LongLink" entry holds the full path of the entry that follows it, for
                     // names too long for the tar header. Its content is staged in a temp file, and
                     // only the next entry uses it.
-                    if (reader.Entry.FilePath.ToLower().EndsWith("@longlink"))
+                    if (reader.Entry.Key.ToLower().EndsWith("@longlink"))
                     {
                       string longNameFile = tempFolder + "LongLink" + ".txt";
                       if (File.Exists(longNameFile))
                         File.Delete(longNameFile);
-                      reader.WriteEntryToFile(longNameFile, ExtractOptions.Overwrite);
+                      reader.WriteEntryToFile(longNameFile, new ExtractionOptions { Overwrite = true });
                       if (File.Exists(longNameFile))
                       {
                         hasLongName = true;
@@ -463,7 +460,7 @@ namespace ZimbraConverterWizard
                   }
                   try
                   {
-                    string entryPath = reader.Entry.FilePath;
+                    string entryPath = reader.Entry.Key;
                     if (hasLongName)
                     {
                       // The flag is cleared here so that the long name applies to exactly one
@@ -500,7 +497,7 @@ namespace ZimbraConverterWizard
                       {
                         if (metaFile.Length > 0)
                         {
-                          reader.WriteEntryToFile(metaFile, ExtractOptions.Overwrite);
+                          reader.WriteEntryToFile(metaFile, new ExtractionOptions { Overwrite = true });
                           // The helper fills metaPath and metaName from the extracted metadata and
                           // returns the item type, or -1 when nothing is read.
                           itemType = this.c71a6010a62ce8181dbe9a2fccf700955(metaFile, ref metaPath, ref metaName);
@@ -574,7 +571,7 @@ namespace ZimbraConverterWizard
         {
           file = directories[i];
           name = string.Empty;
-          index = file.LastIndexOf('\\');
+          index = file.LastIndexOf(Path.DirectorySeparatorChar);
           if (index != -1)
             name = file.Substring(index + 1);
           string[] subFiles = Directory.GetFiles(file, "*.*", SearchOption.AllDirectories);

@@ -888,6 +888,8 @@ namespace ZimbraConverterWizard
 
             // imageListFolders
             imageListFolders.ImageStream = (ImageListStreamer)resources.GetObject(EncryptedStrings.Get(9397));
+            // The hidden resource key finds no image stream: blank images keep the 21 named places.
+            for (int i = imageListFolders.Images.Count; i < 21; i++) imageListFolders.Images.Add(new Bitmap(16, 16));
             imageListFolders.TransparentColor = Color.Transparent;
             imageListFolders.Images.SetKeyName(0, EncryptedStrings.Get(9442));
             imageListFolders.Images.SetKeyName(1, EncryptedStrings.Get(9461));
@@ -1491,6 +1493,7 @@ namespace ZimbraConverterWizard
             dataGridViewReport.BackgroundColor = SystemColors.Control;
             dataGridViewReport.BorderStyle = BorderStyle.None;
             dataGridViewReport.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            dataGridViewReport.Columns.AddRange(new DataGridViewColumn[] { columnReportItem, columnReportPath, columnReportOpen });
             dataGridViewReport.Location = new Point(19, 27);
             dataGridViewReport.Margin = new Padding(4, 3, 4, 3);
             dataGridViewReport.MultiSelect = false;
@@ -1703,6 +1706,8 @@ namespace ZimbraConverterWizard
 
             // imageListTree
             imageListTree.ImageStream = (ImageListStreamer)resources.GetObject(EncryptedStrings.Get(13026));
+            // The hidden resource key finds no image stream: blank images keep the 23 named places.
+            for (int i = imageListTree.Images.Count; i < 23; i++) imageListTree.Images.Add(new Bitmap(16, 16));
             imageListTree.TransparentColor = Color.Transparent;
             imageListTree.Images.SetKeyName(0, EncryptedStrings.Get(13077));
             imageListTree.Images.SetKeyName(1, EncryptedStrings.Get(9461));
