@@ -19,6 +19,7 @@ namespace ZimbraConverterWizard.Tests
     internal sealed class Window : IDisposable
     {
         public readonly MainWindow Form = new MainWindow();
+        /// <summary>The texts of the message boxes answered.</summary>
         public readonly List<string> Dialogs = new List<string>();
         public DialogResult Answer = DialogResult.OK;
         private readonly System.Windows.Forms.Timer closer = new System.Windows.Forms.Timer { Interval = 100 };
@@ -29,7 +30,9 @@ namespace ZimbraConverterWizard.Tests
             {
                 foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f != Form).ToArray())
                 {
-                    Dialogs.Add(dialog.GetType().Name);
+                    FieldInfo text = dialog.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+                    if (text != null)
+                        Dialogs.Add((string)text.GetValue(dialog));
                     dialog.DialogResult = Answer;
                 }
             };
