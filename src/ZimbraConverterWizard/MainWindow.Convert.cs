@@ -295,7 +295,7 @@ namespace ZimbraConverterWizard
                         if (kind == 7)
                             File.WriteAllBytes(file + "_" + name, content.ToArray());
                         else
-                            writer.AddFileAttachment(name, content.ToArray(), null, name);
+                            writer.AddFileAttachment(name, content.ToArray(), name, name);
                     }
                 }
                 document.Close();

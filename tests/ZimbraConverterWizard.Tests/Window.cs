@@ -80,7 +80,6 @@ namespace ZimbraConverterWizard.Tests
                 Application.DoEvents();
                 Thread.Sleep(20);
             }
-            Pump();
         }
 
         public void Dispose()
