@@ -164,15 +164,12 @@ namespace ZimbraConverterWizard
                 if (day < dateTimePickerFrom.Value.Date || day > dateTimePickerTo.Value.Date)
                     return false;
             }
-            if (message != null)
-            {
-                if (checkBoxFilterField1.Checked && !Contains(message.From.ToString(), textBoxFilterField1.Text))
-                    return false;
-                if (checkBoxFilterField2.Checked && !Contains(message.To.ToString(), textBoxFilterField2.Text))
-                    return false;
-                if (checkBoxFilterField3.Checked && !Contains(message.Subject ?? string.Empty, textBoxFilterField3.Text))
-                    return false;
-            }
+            if (checkBoxFilterField1.Checked && !Contains(message?.From.ToString() ?? string.Empty, textBoxFilterField1.Text))
+                return false;
+            if (checkBoxFilterField2.Checked && !Contains(message?.To.ToString() ?? string.Empty, textBoxFilterField2.Text))
+                return false;
+            if (checkBoxFilterField3.Checked && !Contains(message?.Subject ?? string.Empty, textBoxFilterField3.Text))
+                return false;
             Func<string, char[], string[]> names = (text, separators) => text.Split(separators, StringSplitOptions.RemoveEmptyEntries).Select(n => n.Trim()).Where(n => n.Length > 0).ToArray();
             Func<string[], bool> listed = list => list.Any(n => folder.Equals(n, StringComparison.OrdinalIgnoreCase) || folder.Split('/').Contains(n, StringComparer.OrdinalIgnoreCase));
             if (checkBoxFilterInclude.Checked && !listed(names(textBoxFilterInclude.Text, new[] { ',' })))

@@ -11,12 +11,13 @@ namespace ZimbraConverterWizard.Tests
     public class ConvertTests
     {
         /// <summary>Loads the archive, checks it, and runs the target through the Next button into a new folder.</summary>
-        internal static string Run(Window window, Archive archive, int target)
+        internal static string Run(Window window, Archive archive, int target, System.Action loaded = null)
         {
             string source = Archive.TempDir();
             archive.Write(source, "alice.tgz");
             ScanTests.Load(window, source);
             window.Get<TreeView>("treeViewFolders").Nodes[0].Checked = true;
+            loaded?.Invoke();
             window.Click("buttonNext");
             window.Get<ComboBox>("comboBoxSource").SelectedIndex = target;
             string output = Archive.TempDir();
