@@ -165,6 +165,11 @@ namespace ZimbraConverterWizard
                 panelSourceSettings.BringToFront();
                 return;
             }
+            if (IsImapTarget || IsExchangeTarget)
+            {
+                groupBoxProgress.Visible = true;
+                groupBoxProgress.BringToFront();
+            }
             if (IsImapTarget)
             {
                 UpdateConnectionStatus(0);
@@ -278,6 +283,7 @@ namespace ZimbraConverterWizard
 
         private void buttonBack_Click(object sender, EventArgs e)
         {
+            ShowProgress(false);
             panelSourceSettings.Visible = false;
         }
 

@@ -11,7 +11,7 @@ namespace ZimbraConverterWizard.Tests
     public class ConvertTests
     {
         /// <summary>Loads the archive, checks it, and runs the target through the Next button into a new folder.</summary>
-        internal static string Run(Window window, Archive archive, int target, System.Action loaded = null)
+        internal static string Run(Window window, Archive archive, int target, System.Action loaded = null, System.Action settings = null, bool runs = true)
         {
             string source = Archive.TempDir();
             archive.Write(source, "alice.tgz");
@@ -22,8 +22,9 @@ namespace ZimbraConverterWizard.Tests
             window.Get<ComboBox>("comboBoxSource").SelectedIndex = target;
             string output = Archive.TempDir();
             window.Get<TextBox>("textBoxPath").Text = output;
+            settings?.Invoke();
             window.Click("buttonNext");
-            window.WaitUntil(() => window.Get<Thread>("workerThread") == null && !window.Get<GroupBox>("groupBoxProgress").Visible);
+            window.WaitUntil(() => window.Get<Thread>("workerThread") == null && (!runs || !window.Get<GroupBox>("groupBoxProgress").Visible));
             return output;
         }
 
