@@ -1,9 +1,12 @@
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Configuration;
 using System.Diagnostics;
+using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Aspose.Email.Clients;
 using Aspose.Email.Clients.Exchange.WebService;
@@ -314,9 +317,59 @@ namespace ZimbraConverterWizard
         private void linkLabelAbout2_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e) { StartLink(linkLabelAbout2, e); }
         private void linkLabelAbout3_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e) { StartLink(linkLabelAbout3, e); }
 
+        /// <summary>The wizard's choices that the settings file keeps, by name; the target first, since choosing it clears the destination.</summary>
+        private Dictionary<string, Control> SettingsControls()
+        {
+            Control[] controls =
+            {
+                comboBoxSource, textBoxPath, comboBoxSaveType, comboBoxSubOption, checkBoxFirstOption, checkBoxSecondOption, checkBoxExtraOption,
+                checkBoxSaveOption, radioButtonOption1, radioButtonOption2, radioButtonOption3, checkBoxEnableFilters, checkBoxFilterOption1,
+                checkBoxFilterOption2, checkBoxFilterOption3, checkBoxFilterDate, dateTimePickerFrom, dateTimePickerTo, checkBoxFilterField1,
+                textBoxFilterField1, checkBoxFilterField2, textBoxFilterField2, checkBoxFilterField3, textBoxFilterField3, checkBoxFilterInclude,
+                textBoxFilterInclude, checkBoxFilterExclude, textBoxFilterExclude, checkBoxFilterList, textBoxFilterList
+            };
+            return controls.ToDictionary(c => GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic).First(f => f.GetValue(this) == c).Name);
+        }
+
+        /// <summary>Saves the wizard's choices to a file of name=value lines, or loads them from one.</summary>
+        private void buttonSettings_Click(object sender, EventArgs e)
+        {
+            DialogResult choice = TopMostMessageBox.Show(Strings.SaveOrLoadSettings, messageBoxCaption, MessageBoxButtons.YesNoCancel);
+            if (choice == DialogResult.Yes && saveFileDialogSettings.ShowDialog(this) == DialogResult.OK)
+            {
+                File.WriteAllLines(saveFileDialogSettings.FileName, SettingsControls().Select(p => p.Key + "=" + (
+                    p.Value is ComboBox ? ((ComboBox)p.Value).SelectedIndex.ToString()
+                    : p.Value is CheckBox ? ((CheckBox)p.Value).Checked.ToString()
+                    : p.Value is RadioButton ? ((RadioButton)p.Value).Checked.ToString()
+                    : p.Value is DateTimePicker ? ((DateTimePicker)p.Value).Value.ToString("s")
+                    : p.Value.Text.Replace(Environment.NewLine, "\\n"))));
+            }
+            else if (choice == DialogResult.No && openFileDialogSettings.ShowDialog(this) == DialogResult.OK)
+            {
+                Dictionary<string, Control> controls = SettingsControls();
+                foreach (string line in File.ReadAllLines(openFileDialogSettings.FileName))
+                {
+                    int equals = line.IndexOf('=');
+                    Control control;
+                    if (equals == -1 || !controls.TryGetValue(line.Substring(0, equals), out control))
+                        continue;
+                    string value = line.Substring(equals + 1);
+                    if (control is ComboBox)
+                        ((ComboBox)control).SelectedIndex = int.Parse(value);
+                    else if (control is CheckBox)
+                        ((CheckBox)control).Checked = bool.Parse(value);
+                    else if (control is RadioButton)
+                        ((RadioButton)control).Checked = bool.Parse(value);
+                    else if (control is DateTimePicker)
+                        ((DateTimePicker)control).Value = DateTime.Parse(value, CultureInfo.InvariantCulture);
+                    else
+                        control.Text = value.Replace("\\n", Environment.NewLine);
+                }
+            }
+        }
+
         // Controls that nothing in this flow gives a job.
         private void buttonTreeAction2_Click(object sender, EventArgs e) { }
-        private void buttonSettings_Click(object sender, EventArgs e) { }
         private void buttonHelp_Click(object sender, EventArgs e) { }
         private void buttonInfo_Click(object sender, EventArgs e) { }
         private void backgroundWorkerMigrate_DoWork(object sender, DoWorkEventArgs e) { }

@@ -32,5 +32,6 @@ namespace ZimbraConverterWizard
         public const string UseOffice = "";
         public const string SelectSource = "Please choose a folder with archive files and check the archives to convert.";
         public const string SelectDestination = "Please choose the destination folder.";
+        public const string SaveOrLoadSettings = "Save the wizard's choices to a file (Yes), or load them from one (No)?";
     }
 }

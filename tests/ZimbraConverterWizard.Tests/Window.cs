@@ -21,6 +21,7 @@ namespace ZimbraConverterWizard.Tests
         public readonly MainWindow Form = new MainWindow();
         /// <summary>The texts of the message boxes answered.</summary>
         public readonly List<string> Dialogs = new List<string>();
+        /// <summary>The answer to message boxes; file dialogs are accepted, others answered OK.</summary>
         public DialogResult Answer = DialogResult.OK;
         private readonly System.Windows.Forms.Timer closer = new System.Windows.Forms.Timer { Interval = 100 };
 
@@ -31,14 +32,41 @@ namespace ZimbraConverterWizard.Tests
                 foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f != Form).ToArray())
                 {
                     FieldInfo text = dialog.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+                    Button accept = Buttons(dialog).FirstOrDefault(b => b.Text == "Save" || b.Text == "Open");
                     if (text != null)
+                    {
                         Dialogs.Add((string)text.GetValue(dialog));
-                    dialog.DialogResult = Answer;
+                        dialog.DialogResult = Answer;
+                    }
+                    else if (accept != null)
+                    {
+                        closer.Stop();
+                        dialog.BeginInvoke(new Action(() =>
+                        {
+                            accept.PerformClick();
+                            closer.Start();
+                        }));
+                    }
+                    else
+                    {
+                        dialog.DialogResult = DialogResult.OK;
+                    }
                 }
             };
             closer.Start();
             Form.Show();
             Pump();
+        }
+
+        private static IEnumerable<Button> Buttons(Control control)
+        {
+            foreach (Control child in control.Controls)
+            {
+                if (child is Button)
+                    yield return (Button)child;
+                foreach (Button button in Buttons(child))
+                    yield return button;
+            }
         }
 
         public T Get<T>(string name)

@@ -1,3 +1,5 @@
+using System;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
@@ -19,6 +21,54 @@ namespace ZimbraConverterWizard.Tests
                 Assert.False(window.Get<Panel>("panelSourceSettings").Visible);
                 Assert.Equal(3, window.Get<DataGridView>("dataGridViewReport").Columns.Count);
                 Assert.Equal(24, window.Get<ComboBox>("comboBoxSource").Items.Count);
+            }
+        }
+
+        [Fact]
+        public void BackFromTheDestinationSettingsReturnsToTheTree()
+        {
+            using (Window window = new Window())
+            {
+                string source = Archive.TempDir();
+                Archive.Mailbox().Write(source, "alice.tgz");
+                ScanTests.Load(window, source);
+                window.Get<TreeView>("treeViewFolders").Nodes[0].Checked = true;
+                window.Click("buttonNext");
+                Assert.True(window.Get<Panel>("panelSourceSettings").Visible);
+                window.Click("buttonBack");
+                Assert.False(window.Get<Panel>("panelSourceSettings").Visible);
+                Assert.True(window.Get<TreeView>("treeViewFolders").Visible);
+            }
+        }
+
+        [Fact]
+        public void SavedSettingsLoadIntoAFreshWindow()
+        {
+            string file = Path.Combine(Archive.TempDir(), "wizard.settings");
+            using (Window window = new Window { Answer = DialogResult.Yes })
+            {
+                window.Get<ComboBox>("comboBoxSource").SelectedIndex = 6;
+                window.Get<TextBox>("textBoxPath").Text = "/srv/out";
+                window.Get<CheckBox>("checkBoxFilterField3").Checked = true;
+                window.Get<TextBox>("textBoxFilterList").Text = "Inbox" + Environment.NewLine + "Sent";
+                window.Get<DateTimePicker>("dateTimePickerFrom").Value = new DateTime(2024, 6, 1);
+                SaveFileDialog save = window.Get<SaveFileDialog>("saveFileDialogSettings");
+                save.InitialDirectory = Path.GetDirectoryName(file);
+                save.FileName = Path.GetFileName(file);
+                window.Click("buttonSettings");
+            }
+            using (Window window = new Window { Answer = DialogResult.No })
+            {
+                OpenFileDialog open = window.Get<OpenFileDialog>("openFileDialogSettings");
+                open.InitialDirectory = Path.GetDirectoryName(file);
+                open.FileName = Path.GetFileName(file);
+                window.Click("buttonSettings");
+                Assert.Equal(6, window.Get<ComboBox>("comboBoxSource").SelectedIndex);
+                Assert.Equal("/srv/out", window.Get<TextBox>("textBoxPath").Text);
+                Assert.True(window.Get<CheckBox>("checkBoxFilterField3").Checked);
+                Assert.False(window.Get<CheckBox>("checkBoxFilterField1").Checked);
+                Assert.Equal("Inbox" + Environment.NewLine + "Sent", window.Get<TextBox>("textBoxFilterList").Text);
+                Assert.Equal(new DateTime(2024, 6, 1), window.Get<DateTimePicker>("dateTimePickerFrom").Value.Date);
             }
         }
     }
