@@ -11,10 +11,10 @@ namespace ZimbraConverterWizard.Tests
     public class ConvertTests
     {
         /// <summary>Loads the archive, checks it, and runs the target through the Next button into a new folder.</summary>
-        internal static string Run(Window window, Archive archive, int target, System.Action loaded = null, System.Action settings = null, bool runs = true)
+        internal static string Run(Window window, Archive archive, int target, System.Action loaded = null, System.Action settings = null, bool runs = true, string user = "alice")
         {
             string source = Archive.TempDir();
-            archive.Write(source, "alice.tgz");
+            archive.Write(source, user + ".tgz");
             ScanTests.Load(window, source);
             window.Get<TreeView>("treeViewFolders").Nodes[0].Checked = true;
             loaded?.Invoke();
