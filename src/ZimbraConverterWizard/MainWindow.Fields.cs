@@ -191,6 +191,7 @@ namespace ZimbraConverterWizard
         public MainWindow()
         {
             InitializeComponent();
+            Shown += (sender, e) => RestackChildren(this);
             contentPanel = panelMigration;
             progressBar = progressBarProgress;
             statusLabel = labelProgressStatus;

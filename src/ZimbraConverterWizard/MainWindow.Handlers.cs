@@ -35,6 +35,22 @@ namespace ZimbraConverterWizard
             panelSourceSettings.Visible = false;
         }
 
+        /// <summary>
+        /// Mono stacks the child windows of a container against their order when it creates them, so
+        /// the docked tree and panels hide the controls in front of them. Turning the children round
+        /// once, when they are shown, restacks them as their order says.
+        /// </summary>
+        private static void RestackChildren(Control container)
+        {
+            if (!(container is TabControl))
+            {
+                for (int i = 0; i < container.Controls.Count; i++)
+                    container.Controls[container.Controls.Count - 1].BringToFront();
+            }
+            foreach (Control child in container.Controls)
+                RestackChildren(child);
+        }
+
         /// <summary>The thread body of a run: the conversion or migration of the chosen target.</summary>
         private void RunConversion()
         {
@@ -165,7 +181,7 @@ namespace ZimbraConverterWizard
             if (!panelSourceSettings.Visible)
             {
                 panelSourceSettings.Visible = true;
-                panelSourceSettings.BringToFront();
+                RestackChildren(panelSourceSettings);
                 return;
             }
             if (IsImapTarget || IsExchangeTarget)
@@ -260,6 +276,7 @@ namespace ZimbraConverterWizard
         private void checkBoxEnableFilters_CheckedChanged(object sender, EventArgs e)
         {
             panelFilters.Visible = checkBoxEnableFilters.Checked;
+            RestackChildren(panelFilters);
         }
 
         private void buttonApplyFilters_Click(object sender, EventArgs e)
@@ -282,6 +299,11 @@ namespace ZimbraConverterWizard
         {
             if (treeViewFolders.SelectedNode != null)
                 textBoxFilterList.AppendText(treeViewFolders.SelectedNode.Text + Environment.NewLine);
+        }
+
+        private void tabControlMain_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            RestackChildren(tabControlMain.SelectedTab);
         }
 
         private void buttonBack_Click(object sender, EventArgs e)
@@ -373,7 +395,6 @@ namespace ZimbraConverterWizard
         private void buttonHelp_Click(object sender, EventArgs e) { }
         private void buttonInfo_Click(object sender, EventArgs e) { }
         private void backgroundWorkerMigrate_DoWork(object sender, DoWorkEventArgs e) { }
-        private void tabControlMain_SelectedIndexChanged(object sender, EventArgs e) { }
         private void radioButtonOption1_CheckedChanged(object sender, EventArgs e) { }
         private void radioButtonOption2_CheckedChanged(object sender, EventArgs e) { }
         private void radioButtonOption3_CheckedChanged(object sender, EventArgs e) { }
