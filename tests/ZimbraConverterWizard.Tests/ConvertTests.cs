@@ -10,13 +10,19 @@ namespace ZimbraConverterWizard.Tests
 {
     public class ConvertTests
     {
-        /// <summary>Loads the archive, checks it, and runs the target through the Next button into a new folder.</summary>
-        internal static string Run(Window window, Archive archive, int target, System.Action loaded = null, System.Action settings = null, bool runs = true, string user = "alice")
+        /// <summary>Loads the user's archive into the tree and checks it.</summary>
+        internal static void Open(Window window, Archive archive, string user = "alice")
         {
             string source = Archive.TempDir();
             archive.Write(source, user + ".tgz");
             ScanTests.Load(window, source);
             window.Get<TreeView>("treeViewFolders").Nodes[0].Checked = true;
+        }
+
+        /// <summary>Opens the archive, and runs the target through the Next button into a new folder.</summary>
+        internal static string Run(Window window, Archive archive, int target, System.Action loaded = null, System.Action settings = null, bool runs = true, string user = "alice")
+        {
+            Open(window, archive, user);
             loaded?.Invoke();
             window.Click("buttonNext");
             window.Get<ComboBox>("comboBoxSource").SelectedIndex = target;
@@ -156,10 +162,7 @@ namespace ZimbraConverterWizard.Tests
         {
             using (Window window = new Window())
             {
-                string source = Archive.TempDir();
-                Archive.Mailbox().Write(source, "alice.tgz");
-                ScanTests.Load(window, source);
-                window.Get<TreeView>("treeViewFolders").Nodes[0].Checked = true;
+                Open(window, Archive.Mailbox());
                 window.Click("buttonNext");
                 window.Get<ComboBox>("comboBoxSource").SelectedIndex = 1;
                 window.Click("buttonNext");
@@ -173,10 +176,7 @@ namespace ZimbraConverterWizard.Tests
         {
             using (Window window = new Window())
             {
-                string source = Archive.TempDir();
-                Archive.Mailbox().Write(source, "alice.tgz");
-                ScanTests.Load(window, source);
-                window.Get<TreeView>("treeViewFolders").Nodes[0].Checked = true;
+                Open(window, Archive.Mailbox());
                 window.Click("buttonNext");
                 window.Get<ComboBox>("comboBoxSource").SelectedIndex = 1;
                 string output = Archive.TempDir();

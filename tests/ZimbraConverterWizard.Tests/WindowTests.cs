@@ -29,10 +29,7 @@ namespace ZimbraConverterWizard.Tests
         {
             using (Window window = new Window())
             {
-                string source = Archive.TempDir();
-                Archive.Mailbox().Write(source, "alice.tgz");
-                ScanTests.Load(window, source);
-                window.Get<TreeView>("treeViewFolders").Nodes[0].Checked = true;
+                ConvertTests.Open(window, Archive.Mailbox());
                 window.Click("buttonNext");
                 Assert.True(window.Get<Panel>("panelSourceSettings").Visible);
                 window.Click("buttonBack");
