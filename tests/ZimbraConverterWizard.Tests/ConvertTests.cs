@@ -57,6 +57,8 @@ namespace ZimbraConverterWizard.Tests
                 Assert.Contains("The numbers are up.", File.ReadAllText(inbox[0]));
                 Assert.Contains("Thanks, well done.", File.ReadAllText(Assert.Single(Files(Path.Combine(output, "Sent"), "*.eml"))));
                 Assert.Contains(Strings.EmailImportSuccessful + Strings.StoreDesMsg, window.Dialogs.Last());
+                string log = Path.Combine(window.Get<string>("c7f151073081b97f28c19ca3fbea8b70e"), Strings.CQualelinZimbraConversionReport);
+                Assert.Contains(Strings.EmailImportSuccessful + "--" + Path.GetDirectoryName(output), File.ReadAllText(log));
             }
         }
 

@@ -25,6 +25,18 @@ namespace ZimbraConverterWizard.Tests
         }
 
         [Fact]
+        public void ClosingAsksForConfirmation()
+        {
+            using (Window window = new Window { Answer = DialogResult.No })
+            {
+                window.Form.Close();
+                window.Pump();
+                Assert.Single(window.Dialogs);
+                Assert.True(window.Form.Visible);
+            }
+        }
+
+        [Fact]
         public void BackFromTheDestinationSettingsReturnsToTheTree()
         {
             using (Window window = new Window())
