@@ -1,9 +1,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using System.Globalization;
 using System.IO;
-using System.Linq;
 using System.Text;
 using System.Text.RegularExpressions;
 using System.Threading;
@@ -13,12 +11,6 @@ using Aspose.Email;
 using Aspose.Email.Clients;
 using Aspose.Email.Clients.Exchange;
 using Aspose.Email.Clients.Exchange.WebService;
-using Aspose.Email.Clients.Imap;
-using MimeKit;
-using SharpCompress.Common;
-using SharpCompress.Readers;
-using Pdf = iTextSharp.text;
-using PdfWriter = iTextSharp.text.pdf.PdfWriter;
 
 namespace ZimbraConverterWizard
 {
