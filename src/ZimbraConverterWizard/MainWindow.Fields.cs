@@ -238,6 +238,10 @@ namespace ZimbraConverterWizard
             {
                 components.Dispose();
             }
+            if (disposing && c844bd6643d1860fabaad2a561fad650d != null)
+            {
+                c844bd6643d1860fabaad2a561fad650d.Dispose();
+            }
             base.Dispose(disposing);
         }
     }

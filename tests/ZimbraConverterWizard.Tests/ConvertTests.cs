@@ -186,7 +186,7 @@ namespace ZimbraConverterWizard.Tests
                 window.Get<Button>("buttonNext").PerformClick();
                 window.WaitUntil(() => window.Get<int>("processedCount") >= 1);
                 window.Get<Button>("buttonProgressAction").PerformClick();
-                window.WaitUntil(() => window.Get<Thread>("workerThread") == null);
+                window.WaitUntil(() => window.Get<Thread>("workerThread") == null && !window.Get<GroupBox>("groupBoxProgress").Visible);
                 int written = Directory.GetFiles(output, "*.eml", SearchOption.AllDirectories).Length;
                 Assert.InRange(written, 1, 2);
                 Assert.StartsWith(Strings.EmailExportSuccessful, window.Dialogs.Last());
