@@ -224,7 +224,6 @@ namespace ZimbraConverterWizard
             {
                 "From: " + message.From, "To: " + message.To, "Date: " + message.Date.ToString("R", CultureInfo.InvariantCulture), "Subject: " + message.Subject
             };
-            string html = HtmlPage(message, headers);
             switch (kind)
             {
                 case 1:
@@ -239,14 +238,14 @@ namespace ZimbraConverterWizard
                 case 3:
                     MimeMessage mht = new MimeMessage(message.Headers.Where(h => h.Id == HeaderId.From || h.Id == HeaderId.To || h.Id == HeaderId.Cc || h.Id == HeaderId.Subject || h.Id == HeaderId.Date));
                     Multipart related = new Multipart("related");
-                    related.Add(new TextPart("html") { Text = html });
+                    related.Add(new TextPart("html") { Text = HtmlPage(message, headers) });
                     foreach (MimeEntity attachment in message.Attachments)
                         related.Add(attachment);
                     mht.Body = related;
                     mht.WriteTo(file + ".mht");
                     break;
                 case 5:
-                    File.WriteAllText(file + ".html", html, Encoding.UTF8);
+                    File.WriteAllText(file + ".html", HtmlPage(message, headers), Encoding.UTF8);
                     break;
                 case 6:
                     File.WriteAllText(file + ".txt", string.Join("\r\n", headers) + "\r\n\r\n" + BodyText(message), Encoding.UTF8);
