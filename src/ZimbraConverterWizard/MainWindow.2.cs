@@ -70,6 +70,7 @@ namespace ZimbraConverterWizard
 							{
 							}
 							searchUsersExchange.ShowDialog();
+							searchUsersExchange.Dispose();
 							if (searchUsersExchange.iButtonPressed == 2)
 							{
 								userNames = searchUsersExchange.strUserName;
@@ -154,12 +155,15 @@ namespace ZimbraConverterWizard
 							}
 						}
 						// For each user, every account is tested in turn. A later match overwrites
-						// an earlier one, so the last matching account in the list wins.
+						// an earlier one, so the last matching account in the list wins; a match on
+						// the name's part before '@' or '.' counts only while no account holds the
+						// whole name.
 						for (int n = 0; n < MdaemonUsers.Count; n++)
 						{
 							try
 							{
 								string userName = MdaemonUsers[n];
+								bool matched = false;
 								for (int accountIndex = 0; accountIndex < targetAccounts.Count; accountIndex++)
 								{
 									try
@@ -170,11 +174,13 @@ namespace ZimbraConverterWizard
 										if (account.Contains(userName))
 										{
 											userMappingGrid.Rows[n].Cells[1].Value = account;
+											matched = true;
 											continue;
 										}
 										if (account.IndexOf(userName, 0, StringComparison.OrdinalIgnoreCase) != -1)
 										{
 											userMappingGrid.Rows[n].Cells[1].Value = account;
+											matched = true;
 											continue;
 										}
 										int separatorIndex = userName.IndexOf('@');
@@ -182,14 +188,14 @@ namespace ZimbraConverterWizard
 										{
 											separatorIndex = userName.IndexOf('.');
 										}
-										if (separatorIndex != -1)
+										if (separatorIndex != -1 && !matched)
 										{
-											userName = userName.Substring(0, separatorIndex);
-											if (account.Contains(userName))
+											string shortName = userName.Substring(0, separatorIndex);
+											if (account.Contains(shortName))
 											{
 												userMappingGrid.Rows[n].Cells[1].Value = account;
 											}
-											else if (account.IndexOf(userName, 0, StringComparison.OrdinalIgnoreCase) != -1)
+											else if (account.IndexOf(shortName, 0, StringComparison.OrdinalIgnoreCase) != -1)
 											{
 												userMappingGrid.Rows[n].Cells[1].Value = account;
 											}

@@ -56,6 +56,15 @@ namespace ZimbraConverterWizard.Tests
         }
 
         [Fact]
+        public void AUserWithADotKeepsTheAccountWithItsWholeName()
+        {
+            Directory.CreateDirectory(Path.Combine(server, "alice.smith@example.com"));
+            Migrate("alice.smith", window => Assert.Contains("alice.smith@example.com", (string)window.Get<DataGridView>("dataGridViewReport").Rows[0].Cells[1].Value));
+            Assert.Equal(3, Subjects("alice.smith@example.com").Length);
+            Assert.Empty(Subjects("alice@example.com"));
+        }
+
+        [Fact]
         public void ARemappedUserGoesToTheChosenMailbox()
         {
             Migrate("alice", window =>
