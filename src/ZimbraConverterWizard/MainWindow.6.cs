@@ -46,8 +46,8 @@ namespace ZimbraConverterWizard
                         if (!Directory.Exists(desFolder))
                         {
                             // A failed CreateDirectory is ignored here. ReadFolderStructure then
-                            // receives a path that may not exist, and any exception it raises is
-                            // swallowed by the per-mailbox catch.
+                            // receives a path that may not exist, and any exception it raises
+                            // ends the run through the per-mailbox catch.
                             try
                             {
                                 System.IO.DirectoryInfo dirFolder = Directory.CreateDirectory(desFolder);
@@ -58,7 +58,12 @@ namespace ZimbraConverterWizard
                         ReadFolderStructure(1, null, desFolder, srcMboxFiles[i].ToString(), "", null);
                         
                     }
-                    catch {}
+                    catch (Exception ex)
+                    {
+                        // A mailbox that fails ends the run with its error instead of the summary.
+                        DialogResult dr = MessageBox.Show(ex.Message);
+                        return;
+                    }
                 }
                 string resultString;
                 // test is true only when the run was stopped. That run gets the export message,
@@ -166,7 +171,12 @@ namespace ZimbraConverterWizard
                         ReadFolderStructure(2, null, desFolder, srcMboxFiles[i].ToString(), "", null);
                         
                     }
-                    catch { }
+                    catch (Exception ex)
+                    {
+                        // A mailbox that fails ends the run with its error instead of the summary.
+                        DialogResult dr = MessageBox.Show(ex.Message);
+                        return;
+                    }
                 }
                 string resultString;
                 if (test)
@@ -261,7 +271,12 @@ namespace ZimbraConverterWizard
                         ReadFolderStructure(5, null, desFolder, srcMboxFiles[i].ToString(), "", null);
                         
                     }
-                    catch { }
+                    catch (Exception ex)
+                    {
+                        // A mailbox that fails ends the run with its error instead of the summary.
+                        DialogResult dr = MessageBox.Show(ex.Message);
+                        return;
+                    }
                 }
                 string resultString;
                 if (test)
@@ -350,7 +365,12 @@ namespace ZimbraConverterWizard
                         ReadFolderStructure(6, null, desFolder, srcMboxFiles[i].ToString(), "", null);
                         
                     }
-                    catch { }
+                    catch (Exception ex)
+                    {
+                        // A mailbox that fails ends the run with its error instead of the summary.
+                        DialogResult dr = MessageBox.Show(ex.Message);
+                        return;
+                    }
                 }
                 string resultString;
                 if (test)
@@ -468,7 +488,17 @@ namespace ZimbraConverterWizard
                         ReadFolderStructure(7, null, desFolder, srcMboxFiles[i].ToString(), "", null);
                         
                     }
-                    catch { }
+                    catch (Exception ex)
+                    {
+                        // A mailbox that fails ends the run with its error instead of the summary.
+                        try
+                        {
+                            useOffice.CloseWord();
+                        }
+                        catch { }
+                        DialogResult dr = MessageBox.Show(ex.Message);
+                        return;
+                    }
                 }
                 try
                 {
@@ -588,7 +618,17 @@ namespace ZimbraConverterWizard
                         ReadFolderStructure(8, null, desFolder, srcMboxFiles[i].ToString(), "", null);
                         
                     }
-                    catch { }
+                    catch (Exception ex)
+                    {
+                        // A mailbox that fails ends the run with its error instead of the summary.
+                        try
+                        {
+                            useOffice.CloseWord();
+                        }
+                        catch { }
+                        DialogResult dr = MessageBox.Show(ex.Message);
+                        return;
+                    }
                 }
                 try
                 {

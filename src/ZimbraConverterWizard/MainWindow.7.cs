@@ -91,7 +91,7 @@ namespace ZimbraConverterWizard
       {
         for (int index = 0; index < this.srcMboxFiles.Count; ++index)
         {
-          // Each file has its own try block, so one failing file does not stop the rest.
+          // Each file has its own try block; a file that fails ends the run with its error.
           try
           {
             if (this.test)
@@ -106,18 +106,21 @@ namespace ZimbraConverterWizard
               str = this.srcMboxFiles[index].ToString().Substring(num + 1);
               path = this.cfa83dfecb3e91e895a072a6e4cbd55b4.Text + "\\" + str + "_Converted";
               // The folder and the empty marker file are created only on the first run. An
-              // existing folder is reused as is.
+              // existing folder is reused as is, and an existing file (the source itself, when
+              // the output folder is the source's own) is left as it is.
               if (!Directory.Exists(path))
               {
                 Directory.CreateDirectory(path);
                 this.c9f7fc311ff513c001650790dd07459b9 = this.cfa83dfecb3e91e895a072a6e4cbd55b4.Text + "\\" + str;
-                File.Create(this.c9f7fc311ff513c001650790dd07459b9);
+                File.Open(this.c9f7fc311ff513c001650790dd07459b9, FileMode.OpenOrCreate).Dispose();
               }
             }
             this.ReadFolderStructure(12, null, path, this.srcMboxFiles[index].ToString(), "", null);
           }
-          catch
+          catch (Exception ex)
           {
+            int num = (int) MessageBox.Show(ex.Message);
+            return;
           }
         }
         string text;
@@ -180,8 +183,11 @@ namespace ZimbraConverterWizard
             }
             this.ReadFolderStructure(3, null, destination, this.srcMboxFiles[index1].ToString(), "", null);
           }
-          catch
+          catch (Exception ex)
           {
+            // A file that fails ends the run with its error instead of the summary.
+            int num = (int) MessageBox.Show(ex.Message);
+            return;
           }
           ++index1;
         }
@@ -554,8 +560,12 @@ namespace ZimbraConverterWizard
               }
               catch
               {
-                this.cb5c34effd16fbf2d0580541ff4d79a92.ForeColor = System.Drawing.Color.Red;
-                archiveNode.ForeColor = System.Drawing.Color.Red;
+                // The nodes belong to the tree's thread, so they are coloured there.
+                this.c38740e671a5a6814f468d515d1ee0700.Invoke(new MethodInvoker(() =>
+                {
+                  this.cb5c34effd16fbf2d0580541ff4d79a92.ForeColor = System.Drawing.Color.Red;
+                  archiveNode.ForeColor = System.Drawing.Color.Red;
+                }));
               }
             }
           }

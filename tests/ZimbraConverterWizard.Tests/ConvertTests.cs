@@ -75,6 +75,39 @@ namespace ZimbraConverterWizard.Tests
         }
 
         [Fact]
+        public void EmlIntoFoldersInTheArchivesOwnFolderLeavesTheArchiveWhole()
+        {
+            using (Window window = new Window())
+            {
+                string archive = null;
+                long size = 0;
+                Run(window, Archive.Mailbox(), 12, null, () =>
+                {
+                    archive = (string)window.Get<System.Collections.ArrayList>("srcMboxFiles")[0];
+                    size = new FileInfo(archive).Length;
+                    window.Get<TextBox>("textBoxPath").Text = Path.GetDirectoryName(archive);
+                });
+                Assert.Equal(size, new FileInfo(archive).Length);
+                Assert.Equal(2, Files(Path.Combine(archive + "_Converted", "Inbox"), "*.eml").Length);
+            }
+        }
+
+        [Fact]
+        public void AnArchiveThatCannotBeReadIsReportedAndNotCalledConverted()
+        {
+            foreach (int target in new[] { 1, 3, 12 })
+            {
+                using (Window window = new Window())
+                {
+                    Run(window, Archive.Mailbox(), target, () => File.WriteAllText((string)window.Get<System.Collections.ArrayList>("srcMboxFiles")[0], "not an archive"));
+                    string shown = Assert.Single(window.Dialogs);
+                    Assert.DoesNotContain("success", shown);
+                    Assert.False(shown.StartsWith(Strings.EmailImportSuccessful), shown);
+                }
+            }
+        }
+
+        [Fact]
         public void MsgWritesOutlookMessages()
         {
             Window window;
