@@ -151,7 +151,7 @@ namespace Aspose.Email.Clients.Exchange
         public string SentItemsUri => Path.Combine(RootUri, "Sent Items");
         public string DraftsUri => Path.Combine(RootUri, "Drafts");
         public string DeletedItemsUri => Path.Combine(RootUri, "Deleted Items");
-        public string OutboxUri => Path.Combine(RootUri, "Outbox");
+        public string JunkeMailsUri => Path.Combine(RootUri, "Junk Email");
         public string JournalUri => Path.Combine(RootUri, "Journal");
         public string CalendarUri => Path.Combine(RootUri, "Calendar");
         public string ContactsUri => Path.Combine(RootUri, "Contacts");

@@ -123,15 +123,14 @@ namespace ZimbraConverterWizard
                                         {
                                             try
                                             {
-                                                // If impersonation fails, the error is ignored and
-                                                // the run carries on under the current identity. In
-                                                // that case the recorded impersonated name is not
-                                                // updated.
+                                                // If impersonation fails, the file is skipped rather
+                                                // than migrated under the current identity.
                                                 Client.ImpersonateUser(ItemChoice.SmtpAddress, strDestinationMailboxName);
                                                 cd3291617b3b6221ad62a372f0fb40264 = strDestinationMailboxName;
                                             }
                                             catch (Exception e000)
                                             {
+                                                continue;
                                             }
 
                                             // This call replaces the mailbox whose RootUri is used
@@ -230,14 +229,14 @@ namespace ZimbraConverterWizard
                                 }
                                 catch (Exception eee)
                                 {
+                                    continue;
                                 }
                             }
                         }
 
 
-                        // Runs for every file not skipped above, including when a folder step
-                        // failed silently. In that case cfba9c7dddb07fda2ac43b4ad794ad384 may
-                        // still hold the previous file's folder.
+                        // Runs for every file not skipped above. A file whose folder step failed
+                        // is skipped, so it never goes into the previous file's folder.
                         ReadFolderStructure(ProcessType.ProcEWS, null, "", srcMboxFiles[i].ToString(), "", null);
 
                     }
@@ -407,6 +406,7 @@ namespace ZimbraConverterWizard
                                             }
                                             catch (Exception e000)
                                             {
+                                                continue;
                                             }
                                             // Every later RootUri used for this file comes from
                                             // this mailbox. If the call fails, the file is
@@ -490,13 +490,13 @@ namespace ZimbraConverterWizard
                                 }
                                 catch
                                 {
-
+                                    continue;
                                 }
                             }
                         }
 
-                        // Errors from the folder steps above were swallowed, so this call can run
-                        // against the previous file's folder.
+                        // A file whose folder steps above failed was skipped, so this call never
+                        // runs against the previous file's folder.
                         ReadFolderStructure(ProcessType.ProcEWSImap, null, "", srcMboxFiles[i].ToString(), "", null);
 
                     }
@@ -587,10 +587,11 @@ namespace ZimbraConverterWizard
                         // expected to need. Lowering it can make long uploads fail the whole run.
                         imapClient.Timeout = 400000;
                         string strDestFolder = cfa83dfecb3e91e895a072a6e4cbd55b4.Text.ToString();
-                        // The pause flag is checked after the client is created. A pause therefore
-                        // breaks out without disposing that file's client.
+                        // The pause flag is checked after the client is created, so a pause
+                        // disposes that file's client before it breaks out.
                         if (test)
                         {
+                            imapClient.Dispose();
                             break;
                         }
 

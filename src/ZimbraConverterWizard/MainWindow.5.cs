@@ -65,14 +65,15 @@ namespace ZimbraConverterWizard
                             try
                             {
                                 // Impersonation must be set before GetMailboxInfo so that the URIs
-                                // it returns belong to the target mailbox. If impersonation fails
-                                // it is ignored, and the lookup below runs under the signed-in
-                                // user.
+                                // it returns belong to the target mailbox. If impersonation fails,
+                                // no folder is made in the signed-in user's mailbox and folderInfo
+                                // keeps its value.
                                 Client.ImpersonateUser(Aspose.Email.Clients.Exchange.WebService.ItemChoice.SmtpAddress, mailboxName);
 
                             }
                             catch (Exception)
                             {
+                                return;
                             }
 
 
@@ -111,7 +112,7 @@ namespace ZimbraConverterWizard
                         int slashIndex = parentFolderPath.IndexOf("/", 0);
                         if (slashIndex != -1)
                         {
-                            parentFolderPath = parentFolderPath.Substring(0, slashIndex - 1);
+                            parentFolderPath = parentFolderPath.Substring(0, slashIndex);
                         }
 
                         string MainMailDB = "Mail";
@@ -152,25 +153,25 @@ namespace ZimbraConverterWizard
                                 parentFolderPath = cleanName;
 
 
-                            if (tempfoldernameparentfolder.ToLower().EndsWith("Mail"))
+                            if (tempfoldernameparentfolder.ToLower().EndsWith("notes"))
                                 folderInfo = Client.GetFolderInfo(mailboxInfo_to.NotesUri);
-                            else if (tempfoldernameparentfolder.ToLower().EndsWith("Tasks"))
+                            else if (tempfoldernameparentfolder.ToLower().EndsWith("tasks"))
                                 folderInfo = Client.GetFolderInfo(mailboxInfo_to.TasksUri);
-                            else if (tempfoldernameparentfolder.ToLower().EndsWith("Mail"))
+                            else if (tempfoldernameparentfolder.ToLower().EndsWith("mail"))
                                 folderInfo = Client.GetFolderInfo(mailboxInfo_to.InboxUri);
-                            else if (tempfoldernameparentfolder.ToLower().EndsWith("Trash"))
+                            else if (tempfoldernameparentfolder.ToLower().EndsWith("trash"))
                                 folderInfo = Client.GetFolderInfo(mailboxInfo_to.DeletedItemsUri);
-                            else if (tempfoldernameparentfolder.ToLower().EndsWith("Drafts"))
+                            else if (tempfoldernameparentfolder.ToLower().EndsWith("drafts"))
                                 folderInfo = Client.GetFolderInfo(mailboxInfo_to.DraftsUri);
-                            else if (tempfoldernameparentfolder.ToLower().EndsWith("Sent") || tempfoldernameparentfolder.ToLower().EndsWith("Sent Items"))
+                            else if (tempfoldernameparentfolder.ToLower().EndsWith("sent") || tempfoldernameparentfolder.ToLower().EndsWith("sent items"))
                                 folderInfo = Client.GetFolderInfo(mailboxInfo_to.SentItemsUri);
-                            else if (tempfoldernameparentfolder.ToLower().EndsWith("Junk"))
-                                folderInfo = Client.GetFolderInfo(mailboxInfo_to.OutboxUri);
-                            else if (tempfoldernameparentfolder.ToLower().EndsWith("Journal"))
+                            else if (tempfoldernameparentfolder.ToLower().EndsWith("junk"))
+                                folderInfo = Client.GetFolderInfo(mailboxInfo_to.JunkeMailsUri);
+                            else if (tempfoldernameparentfolder.ToLower().EndsWith("journal"))
                                 folderInfo = Client.GetFolderInfo(mailboxInfo_to.JournalUri);
-                            else if ((folderName.ToLower().EndsWith("Calendar") && !folderName.ToLower().EndsWith("Templates")) || (folderName.ToLower().EndsWith("Calendars") && !folderName.ToLower().EndsWith("Archive")))
+                            else if ((folderName.ToLower().EndsWith("calendar") && !folderName.ToLower().EndsWith("templates")) || (folderName.ToLower().EndsWith("calendars") && !folderName.ToLower().EndsWith("archive")))
                                 folderInfo = Client.GetFolderInfo(mailboxInfo_to.CalendarUri);
-                            else if ((folderName.ToLower().EndsWith("Contacts") && !folderName.ToLower().EndsWith("Contact Templates")) || (folderName.ToLower().EndsWith("Address Book") && !folderName.ToLower().EndsWith("Archived Address Book")))
+                            else if ((folderName.ToLower().EndsWith("contacts") && !folderName.ToLower().EndsWith("contact templates")) || (folderName.ToLower().EndsWith("address book") && !folderName.ToLower().EndsWith("archived address book")))
                                 folderInfo = Client.GetFolderInfo(mailboxInfo_to.ContactsUri);
                             else
                             {
@@ -185,20 +186,20 @@ namespace ZimbraConverterWizard
                                     // missing. The folder is then created, so calling this again
                                     // for the same path reuses the existing folder instead of
                                     // making a duplicate.
-                                    Client.FolderExists("Notes", folderpath, out folderInfo);
+                                    Client.FolderExists(mailboxInfo_to.NotesUri, folderpath, out folderInfo);
 
                                     if (folderInfo == null)
-                                        folderInfo = Client.CreateFolder("Notes", folderpath);
+                                        folderInfo = Client.CreateFolder(mailboxInfo_to.NotesUri, folderpath);
 
                                 }
                                 else if (subFolderPath.IndexOf("Mail/", StringComparison.OrdinalIgnoreCase) != -1)
                                 {
                                     subFolderPath = subFolderPath.Replace("Mail/", "");
                                     string folderpath = subFolderPath.Replace("\\", "/");
-                                    Client.FolderExists(mailboxInfo_to.NotesUri, folderpath, out folderInfo);
+                                    Client.FolderExists(mailboxInfo_to.InboxUri, folderpath, out folderInfo);
 
                                     if (folderInfo == null)
-                                        folderInfo = Client.CreateFolder(mailboxInfo_to.NotesUri, folderpath);
+                                        folderInfo = Client.CreateFolder(mailboxInfo_to.InboxUri, folderpath);
 
                                 }
                                 else if (subFolderPath.IndexOf("Tasks/", StringComparison.OrdinalIgnoreCase) != -1)
@@ -290,10 +291,10 @@ namespace ZimbraConverterWizard
                                 {
                                     subFolderPath = subFolderPath.Replace("Junk/", "");
                                     string folderpath = subFolderPath.Replace("\\", "/");
-                                    Client.FolderExists(mailboxInfo_to.OutboxUri, folderpath, out folderInfo);
+                                    Client.FolderExists(mailboxInfo_to.JunkeMailsUri, folderpath, out folderInfo);
 
                                     if (folderInfo == null)
-                                        folderInfo = Client.CreateFolder(mailboxInfo_to.OutboxUri, folderpath);
+                                        folderInfo = Client.CreateFolder(mailboxInfo_to.JunkeMailsUri, folderpath);
 
                                 }
 
@@ -556,7 +557,7 @@ namespace ZimbraConverterWizard
                             }
                         }
 
-                        if (folderName.ToLower().EndsWith("Contacts") || targetService == (int)service_values.available_services.Lotus_9_0_plus)
+                        if (folderName.ToLower().EndsWith("contacts") || targetService == (int)service_values.available_services.Lotus_9_0_plus)
                         {
                             try
                             {
@@ -582,7 +583,7 @@ namespace ZimbraConverterWizard
                             }
                             catch { }
                         }
-                        else if (folderName.ToLower().EndsWith("Calendar") || targetService == (int)service_values.available_services.Lotus_7_0_2_plus)
+                        else if (folderName.ToLower().EndsWith("calendar") || targetService == (int)service_values.available_services.Lotus_7_0_2_plus)
                         {
                             try
                             {
@@ -602,7 +603,7 @@ namespace ZimbraConverterWizard
                             }
                             catch { }
                         }
-                        else if (folderName.ToLower().EndsWith("Tasks") || targetService == (int)service_values.available_services.office_365)
+                        else if (folderName.ToLower().EndsWith("tasks") || targetService == (int)service_values.available_services.office_365)
                         {
                             try
                             {
