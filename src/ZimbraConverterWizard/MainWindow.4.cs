@@ -143,10 +143,9 @@ namespace ZimbraConverterWizard
                 }
                 else
                 {
-                    // A match counts only from index 1 onward. If the first occurrence sits at
-                    // position 0, the whole block is skipped, even when later occurrences exist.
+                    // A match at any position, including index 0, enables the block.
                     // The comparison is culture-sensitive and case-sensitive.
-                    if (html.IndexOf(StringTable.Get(25718), 0) > 0)
+                    if (html.IndexOf(StringTable.Get(25718), 0) >= 0)
                     {
                         // The order rule of the first branch holds here too. Each step rewrites
                         // the output of the previous one, so reordering can change the result.
